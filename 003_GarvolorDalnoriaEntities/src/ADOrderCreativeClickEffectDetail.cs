@@ -1,0 +1,451 @@
+using System;
+using System.Data;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using XCode;
+using XCode.Configuration;
+using XCode.DataAccessLayer;
+
+
+namespace Garvolor.Dalnoria.Entities
+{
+	/// <summary>广告创意</summary>
+    [Serializable]
+    [DataObject]
+    [Description("广告创意")]
+	[BindIndex("PK_ADORDERCREATIVECLICKEFFECTD", true, "ID")]
+	[BindIndex("IX_ADOrderCreativeClickEffectDetail_ADOrderID", false, "ADOrderID")]
+	[BindIndex("IX_ADOrderCreativeClickEffectDetail_ADOrderCreativeID", false, "ADOrderCreativeID")]
+	[BindIndex("IX_ADOrderCreativeClickEffectDetail_AdvertisersID", false, "AdvertisersID")]
+	[BindRelation("ADOrderID", false, "ADOrder", "ID")]
+	[BindRelation("ADOrderCreativeID", false, "ADOrderCreative", "ID")]
+	[BindRelation("AdvertisersID", false, "Advertisers", "ID")]
+	[BindTable("ADOrderCreativeClickEffectDetail", Description = "广告创意", ConnName = "MASPBiz", DbType = DatabaseType.SqlServer)]
+	public class ADOrderCreativeClickEffectDetail : BaseDalnoriaEntity<ADOrderCreativeClickEffectDetail>, IADOrderCreativeClickEffectDetail
+	{
+		#region 类属性映射
+		/// <summary>广告订单</summary>
+		[NonSerialized]
+		private ADOrder _ADOrder;
+		[XmlIgnore]
+		public ADOrder ADOrder
+		{
+			get
+			{
+				if (_ADOrder == null && ADOrderID > 0 && !Dirtys.ContainsKey("ADOrder")) { _ADOrder = ADOrder.FindByID(ADOrderID); Dirtys["ADOrder"] = true; }
+				return _ADOrder;
+			}
+			set { _ADOrder = value; }
+		}
+
+		/// <summary>广告订单创意</summary>
+		[NonSerialized]
+		private ADOrderCreative _ADOrderCreative;
+		[XmlIgnore]
+		public ADOrderCreative ADOrderCreative
+		{
+			get
+			{
+				if (_ADOrderCreative == null && ADOrderCreativeID > 0 && !Dirtys.ContainsKey("ADOrderCreative")) { _ADOrderCreative = ADOrderCreative.FindByID(ADOrderCreativeID); Dirtys["ADOrderCreative"] = true; }
+				return _ADOrderCreative;
+			}
+			set { _ADOrderCreative = value; }
+		}
+
+		/// <summary>广告主</summary>
+		[NonSerialized]
+		private Advertisers _Advertisers;
+		[XmlIgnore]
+		public Advertisers Advertisers
+		{
+			get
+			{
+				if (_Advertisers == null && AdvertisersID > 0 && !Dirtys.ContainsKey("Advertisers")) { _Advertisers = Advertisers.FindByID(AdvertisersID); Dirtys["Advertisers"] = true; }
+				return _Advertisers;
+			}
+			set { _Advertisers = value; }
+		}
+
+		private Int64 _ID;
+		[DisplayName("主键ID自增列")]
+		[Description("主键ID(自增列)")]
+		[DataObjectField(true, true, false, 19)]
+		[BindColumn(1, "ID", "主键ID(自增列)", null, "bigint", 19, 0, false)]
+		public virtual Int64 ID
+		{
+			get { return _ID; }
+			set { if (OnPropertyChanging("ID", value)) { _ID = value; OnPropertyChanged("ID"); } }
+		}
+
+		private Int64 _AdvertisersID;
+		[DisplayName("广告主ID")]
+		[Description("广告主ID")]
+		[DataObjectField(false, false, false, 19)]
+		[BindColumn(2, "AdvertisersID", "广告主ID", null, "bigint", 19, 0, false)]
+		public virtual Int64 AdvertisersID
+		{
+			get { return _AdvertisersID; }
+			set { if (OnPropertyChanging("AdvertisersID", value)) { _AdvertisersID = value; OnPropertyChanged("AdvertisersID"); } }
+		}
+
+		private Int64 _ADOrderID;
+		[DisplayName("广告订单ID")]
+		[Description("广告订单ID")]
+		[DataObjectField(false, false, false, 19)]
+		[BindColumn(3, "ADOrderID", "广告订单ID", null, "bigint", 19, 0, false)]
+		public virtual Int64 ADOrderID
+		{
+			get { return _ADOrderID; }
+			set { if (OnPropertyChanging("ADOrderID", value)) { _ADOrderID = value; OnPropertyChanged("ADOrderID"); } }
+		}
+
+		private Int64 _ADOrderCreativeID;
+		[DisplayName("广告订单创意ID")]
+		[Description("广告订单创意ID")]
+		[DataObjectField(false, false, false, 19)]
+		[BindColumn(4, "ADOrderCreativeID", "广告订单创意ID", null, "bigint", 19, 0, false)]
+		public virtual Int64 ADOrderCreativeID
+		{
+			get { return _ADOrderCreativeID; }
+			set { if (OnPropertyChanging("ADOrderCreativeID", value)) { _ADOrderCreativeID = value; OnPropertyChanged("ADOrderCreativeID"); } }
+		}
+
+		private Int64 _OriginalADCreativeEffectDetailID;
+		[DisplayName("原广告创意效果明细ID")]
+		[Description("原广告创意效果明细ID")]
+		[DataObjectField(false, false, false, 19)]
+		[BindColumn(5, "OriginalADCreativeEffectDetailID", "原广告创意效果明细ID", null, "bigint", 19, 0, false)]
+		public virtual Int64 OriginalADCreativeEffectDetailID
+		{
+			get { return _OriginalADCreativeEffectDetailID; }
+			set { if (OnPropertyChanging("OriginalADCreativeEffectDetailID", value)) { _OriginalADCreativeEffectDetailID = value; OnPropertyChanged("OriginalADCreativeEffectDetailID"); } }
+		}
+
+		private Int32 _ClickEffectType;
+		[DisplayName("点击效果类型1：打开网页2：下载应用3：打开全屏图片4：打电话")]
+		[Description("点击效果类型1：打开网页 2：下载应用 3：打开全屏图片 4：打电话）")]
+		[DataObjectField(false, false, false, 10)]
+		[BindColumn(6, "ClickEffectType", "点击效果类型1：打开网页 2：下载应用 3：打开全屏图片 4：打电话）", null, "int", 10, 0, false)]
+		public virtual Int32 ClickEffectType
+		{
+			get { return _ClickEffectType; }
+			set { if (OnPropertyChanging("ClickEffectType", value)) { _ClickEffectType = value; OnPropertyChanged("ClickEffectType"); } }
+		}
+
+		private String _WebPageTargetUrl;
+		[DisplayName("网页目标URL")]
+		[Description("网页目标URL")]
+		[DataObjectField(false, false, true, 300)]
+		[BindColumn(7, "WebPageTargetUrl", "网页目标URL", null, "nvarchar(300)", 0, 0, true)]
+		public virtual String WebPageTargetUrl
+		{
+			get { return _WebPageTargetUrl; }
+			set { if (OnPropertyChanging("WebPageTargetUrl", value)) { _WebPageTargetUrl = value; OnPropertyChanged("WebPageTargetUrl"); } }
+		}
+
+		private String _Tel;
+		[DisplayName("电话号码")]
+		[Description("电话号码")]
+		[DataObjectField(false, false, true, 100)]
+		[BindColumn(8, "Tel", "电话号码", null, "nvarchar(100)", 0, 0, true)]
+		public virtual String Tel
+		{
+			get { return _Tel; }
+			set { if (OnPropertyChanging("Tel", value)) { _Tel = value; OnPropertyChanged("Tel"); } }
+		}
+
+		private String _FullScreenIconUrl;
+		[DisplayName("全屏图片地址多个图片以|分割")]
+		[Description("全屏图片地址（多个图片以 |  分割）")]
+		[DataObjectField(false, false, true, 1000)]
+		[BindColumn(9, "FullScreenIconUrl", "全屏图片地址（多个图片以 |  分割）", null, "nvarchar(1000)", 0, 0, true)]
+		public virtual String FullScreenIconUrl
+		{
+			get { return _FullScreenIconUrl; }
+			set { if (OnPropertyChanging("FullScreenIconUrl", value)) { _FullScreenIconUrl = value; OnPropertyChanged("FullScreenIconUrl"); } }
+		}
+
+		private Int32 _PopupModelType;
+		[DisplayName("1:直接下载2：弹出简介")]
+		[Description("1:直接下载 2：弹出简介")]
+		[DataObjectField(false, false, true, 10)]
+		[BindColumn(10, "PopupModelType", "1:直接下载 2：弹出简介", null, "int", 10, 0, false)]
+		public virtual Int32 PopupModelType
+		{
+			get { return _PopupModelType; }
+			set { if (OnPropertyChanging("PopupModelType", value)) { _PopupModelType = value; OnPropertyChanged("PopupModelType"); } }
+		}
+
+		private Int32 _AppType;
+		[DisplayName("APP类型")]
+		[Description("APP类型")]
+		[DataObjectField(false, false, true, 10)]
+		[BindColumn(11, "AppType", "APP类型", null, "int", 10, 0, false)]
+		public virtual Int32 AppType
+		{
+			get { return _AppType; }
+			set { if (OnPropertyChanging("AppType", value)) { _AppType = value; OnPropertyChanged("AppType"); } }
+		}
+
+		private String _AppName;
+		[DisplayName("APP名称")]
+		[Description("APP名称")]
+		[DataObjectField(false, false, true, 100)]
+		[BindColumn(12, "AppName", "APP名称", null, "nvarchar(100)", 0, 0, true)]
+		public virtual String AppName
+		{
+			get { return _AppName; }
+			set { if (OnPropertyChanging("AppName", value)) { _AppName = value; OnPropertyChanged("AppName"); } }
+		}
+
+		private String _DownloadUrl;
+		[DisplayName("下载地址")]
+		[Description("下载地址")]
+		[DataObjectField(false, false, true, 300)]
+		[BindColumn(13, "DownloadUrl", "下载地址", null, "nvarchar(300)", 0, 0, true)]
+		public virtual String DownloadUrl
+		{
+			get { return _DownloadUrl; }
+			set { if (OnPropertyChanging("DownloadUrl", value)) { _DownloadUrl = value; OnPropertyChanged("DownloadUrl"); } }
+		}
+
+		private Boolean _IsUploadFileApp;
+		[DisplayName("是否是上传文件APP")]
+		[Description("是否是上传文件APP")]
+		[DataObjectField(false, false, true, 1)]
+		[BindColumn(14, "IsUploadFileApp", "是否是上传文件APP", null, "bit", 0, 0, false)]
+		public virtual Boolean IsUploadFileApp
+		{
+			get { return _IsUploadFileApp; }
+			set { if (OnPropertyChanging("IsUploadFileApp", value)) { _IsUploadFileApp = value; OnPropertyChanged("IsUploadFileApp"); } }
+		}
+
+		private String _Icon;
+		[DisplayName("图标")]
+		[Description("图标")]
+		[DataObjectField(false, false, true, 300)]
+		[BindColumn(15, "Icon", "图标", null, "nvarchar(300)", 0, 0, true)]
+		public virtual String Icon
+		{
+			get { return _Icon; }
+			set { if (OnPropertyChanging("Icon", value)) { _Icon = value; OnPropertyChanged("Icon"); } }
+		}
+
+		private String _AppDescription;
+		[DisplayName("APP描述")]
+		[Description("APP描述")]
+		[DataObjectField(false, false, true, 1000)]
+		[BindColumn(16, "AppDescription", "APP描述", null, "nvarchar(1000)", 0, 0, true)]
+		public virtual String AppDescription
+		{
+			get { return _AppDescription; }
+			set { if (OnPropertyChanging("AppDescription", value)) { _AppDescription = value; OnPropertyChanged("AppDescription"); } }
+		}
+
+		private String _AppScreenshot;
+		[DisplayName("APP截图多个图片以|分割")]
+		[Description("APP截图（多个图片以 |  分割）")]
+		[DataObjectField(false, false, true, 1000)]
+		[BindColumn(17, "AppScreenshot", "APP截图（多个图片以 |  分割）", null, "nvarchar(1000)", 0, 0, true)]
+		public virtual String AppScreenshot
+		{
+			get { return _AppScreenshot; }
+			set { if (OnPropertyChanging("AppScreenshot", value)) { _AppScreenshot = value; OnPropertyChanged("AppScreenshot"); } }
+		}
+		#endregion
+		
+		#region 获取/设置 字段值
+		/// <summary>
+		/// 获取/设置 字段值。
+		/// 一个索引，基类使用反射实现。
+		/// 派生实体类可重写该索引，以避免反射带来的性能损耗
+		/// </summary>
+		/// <param name="name">字段名</param>
+		public override Object this[String name]
+		{
+			get
+			{
+				switch (name)
+				{
+					case "ID" : return _ID;
+					case "AdvertisersID" : return _AdvertisersID;
+					case "ADOrderID" : return _ADOrderID;
+					case "ADOrderCreativeID" : return _ADOrderCreativeID;
+					case "OriginalADCreativeEffectDetailID" : return _OriginalADCreativeEffectDetailID;
+					case "ClickEffectType" : return _ClickEffectType;
+					case "WebPageTargetUrl" : return _WebPageTargetUrl;
+					case "Tel" : return _Tel;
+					case "FullScreenIconUrl" : return _FullScreenIconUrl;
+					case "PopupModelType" : return _PopupModelType;
+					case "AppType" : return _AppType;
+					case "AppName" : return _AppName;
+					case "DownloadUrl" : return _DownloadUrl;
+					case "IsUploadFileApp" : return _IsUploadFileApp;
+					case "Icon" : return _Icon;
+					case "AppDescription" : return _AppDescription;
+					case "AppScreenshot" : return _AppScreenshot;
+					default: return base[name];
+				}
+			}
+			set
+			{
+				switch (name)
+				{
+					case "ID" : _ID = Convert.ToInt64(value); break;
+					case "AdvertisersID" : _AdvertisersID = Convert.ToInt64(value); break;
+					case "ADOrderID" : _ADOrderID = Convert.ToInt64(value); break;
+					case "ADOrderCreativeID" : _ADOrderCreativeID = Convert.ToInt64(value); break;
+					case "OriginalADCreativeEffectDetailID" : _OriginalADCreativeEffectDetailID = Convert.ToInt64(value); break;
+					case "ClickEffectType" : _ClickEffectType = Convert.ToInt32(value); break;
+					case "WebPageTargetUrl" : _WebPageTargetUrl = Convert.ToString(value); break;
+					case "Tel" : _Tel = Convert.ToString(value); break;
+					case "FullScreenIconUrl" : _FullScreenIconUrl = Convert.ToString(value); break;
+					case "PopupModelType" : _PopupModelType = Convert.ToInt32(value); break;
+					case "AppType" : _AppType = Convert.ToInt32(value); break;
+					case "AppName" : _AppName = Convert.ToString(value); break;
+					case "DownloadUrl" : _DownloadUrl = Convert.ToString(value); break;
+					case "IsUploadFileApp" : _IsUploadFileApp = Convert.ToBoolean(value); break;
+					case "Icon" : _Icon = Convert.ToString(value); break;
+					case "AppDescription" : _AppDescription = Convert.ToString(value); break;
+					case "AppScreenshot" : _AppScreenshot = Convert.ToString(value); break;
+					default: base[name] = value; break;
+				}
+			}
+		}
+		#endregion
+
+        #region 扩展查询
+        /// <summary>
+        /// 根据主键ID(自增列)查找
+        /// </summary>
+        /// <param name="id">主键ID(自增列)</param>
+        /// <returns>实体对象</returns>
+        [DataObjectMethod(DataObjectMethodType.Select, false)]
+        public static ADOrderCreativeClickEffectDetail FindByID(Int64 id)
+        {
+            if (Meta.Count > 5000)
+                return Find(_.ID, id);
+            else
+                // 实体缓存
+                return Meta.Cache.Entities.Find(_.ID, id);
+        }
+
+        /// <summary>
+        /// 根据广告订单ID查找
+        /// </summary>
+        /// <param name="adorderid">广告订单ID</param>
+        /// <returns>实体列表</returns>
+        [DataObjectMethod(DataObjectMethodType.Select, false)]
+        public static EntityList<ADOrderCreativeClickEffectDetail> FindAllByADOrderID(Int64 adorderid)
+        {
+            if (Meta.Count > 5000)
+                return FindAll(_.ADOrderID, adorderid);
+            else
+                // 实体缓存
+                return Meta.Cache.Entities.FindAll(_.ADOrderID, adorderid);
+        }
+
+        /// <summary>
+        /// 根据广告订单创意ID查找
+        /// </summary>
+        /// <param name="adordercreativeid">广告订单创意ID</param>
+        /// <returns>实体列表</returns>
+        [DataObjectMethod(DataObjectMethodType.Select, false)]
+        public static EntityList<ADOrderCreativeClickEffectDetail> FindAllByADOrderCreativeID(Int64 adordercreativeid)
+        {
+            if (Meta.Count > 5000)
+                return FindAll(_.ADOrderCreativeID, adordercreativeid);
+            else
+                // 实体缓存
+                return Meta.Cache.Entities.FindAll(_.ADOrderCreativeID, adordercreativeid);
+        }
+
+        /// <summary>
+        /// 根据广告主ID查找
+        /// </summary>
+        /// <param name="advertisersid">广告主ID</param>
+        /// <returns>实体列表</returns>
+        [DataObjectMethod(DataObjectMethodType.Select, false)]
+        public static EntityList<ADOrderCreativeClickEffectDetail> FindAllByAdvertisersID(Int64 advertisersid)
+        {
+            if (Meta.Count > 5000)
+                return FindAll(_.AdvertisersID, advertisersid);
+            else
+                // 实体缓存
+                return Meta.Cache.Entities.FindAll(_.AdvertisersID, advertisersid);
+        }
+
+        /// <summary>
+        /// 构造关键字查询条件
+        /// </summary>
+        /// <param name="key">关键字</param>
+        /// <returns>查询条件</returns>
+        private static String SearchWhere(String key)
+        {
+            var exp = new WhereExpression();
+            if (!String.IsNullOrEmpty(key)) SearchWhereByKeys(exp.Builder, key);
+            return exp;
+        }
+        #endregion
+
+        #region 字段名
+        /// <summary>取得广告创意字段信息的快捷方式</summary>
+		public class _ {
+            #region 基本
+            /// <summary>主键ID(自增列)</summary>
+			public static readonly Field ID = FindByName("ID");
+			
+			/// <summary>广告主ID</summary>
+			public static readonly Field AdvertisersID = FindByName("AdvertisersID");
+			
+			/// <summary>广告订单ID</summary>
+			public static readonly Field ADOrderID = FindByName("ADOrderID");
+			
+			/// <summary>广告订单创意ID</summary>
+			public static readonly Field ADOrderCreativeID = FindByName("ADOrderCreativeID");
+			
+			/// <summary>原广告创意效果明细ID</summary>
+			public static readonly Field OriginalADCreativeEffectDetailID = FindByName("OriginalADCreativeEffectDetailID");
+			
+			/// <summary>点击效果类型1：打开网页 2：下载应用 3：打开全屏图片 4：打电话）</summary>
+			public static readonly Field ClickEffectType = FindByName("ClickEffectType");
+			
+			/// <summary>网页目标URL</summary>
+			public static readonly Field WebPageTargetUrl = FindByName("WebPageTargetUrl");
+			
+			/// <summary>电话号码</summary>
+			public static readonly Field Tel = FindByName("Tel");
+			
+			/// <summary>全屏图片地址（多个图片以 |  分割）</summary>
+			public static readonly Field FullScreenIconUrl = FindByName("FullScreenIconUrl");
+			
+			/// <summary>1:直接下载 2：弹出简介</summary>
+			public static readonly Field PopupModelType = FindByName("PopupModelType");
+			
+			/// <summary>APP类型</summary>
+			public static readonly Field AppType = FindByName("AppType");
+			
+			/// <summary>APP名称</summary>
+			public static readonly Field AppName = FindByName("AppName");
+			
+			/// <summary>下载地址</summary>
+			public static readonly Field DownloadUrl = FindByName("DownloadUrl");
+			
+			/// <summary>是否是上传文件APP</summary>
+			public static readonly Field IsUploadFileApp = FindByName("IsUploadFileApp");
+			
+			/// <summary>图标</summary>
+			public static readonly Field Icon = FindByName("Icon");
+			
+			/// <summary>APP描述</summary>
+			public static readonly Field AppDescription = FindByName("AppDescription");
+			
+			/// <summary>APP截图（多个图片以 |  分割）</summary>
+			public static readonly Field AppScreenshot = FindByName("AppScreenshot");
+			
+			static Field FindByName(String name) { return Meta.Table.FindByName(name); }
+			#endregion
+        }
+        #endregion
+    }
+}

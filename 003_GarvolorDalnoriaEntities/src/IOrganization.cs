@@ -1,0 +1,68 @@
+using System;
+using XCode;
+using XCode.Accessor;
+
+namespace Garvolor.Dalnoria.Entities
+{
+    /// <summary>组织机构</summary>
+    public interface IOrganization
+    {
+        #region 属性
+        /// <summary>编号</summary>
+        Int64 ID { get; set; }
+        
+        
+        /// <summary>机构编码</summary>
+        String OrganizationCode { get; set; }
+        
+        
+        /// <summary>机构名称</summary>
+        String OrganizationName { get; set; }
+        
+        
+        /// <summary>父编号</summary>
+        Int64 ParentID { get; set; }
+        
+        
+        /// <summary>排序码</summary>
+        Int32 SortCode { get; set; }
+        
+        
+        /// <summary>是否有效</summary>
+        Boolean IsEffective { get; set; }
+        
+        
+        /// <summary>删除标记</summary>
+        Boolean DeletionStateCode { get; set; }
+        
+        
+        /// <summary>创建时间</summary>
+        DateTime CreatedOn { get; set; }
+        
+        
+        /// <summary>创建人</summary>
+        Int64 CreatedBy { get; set; }
+        
+        
+        /// <summary>创建人名称</summary>
+        String CreatedByName { get; set; }
+        
+        
+        /// <summary>修改时间</summary>
+        DateTime ModifiedOn { get; set; }
+        
+        
+        /// <summary>修改人</summary>
+        Int64 ModifiedBy { get; set; }
+        
+        
+        /// <summary>修改人名称</summary>
+        String ModifiedByName { get; set; }
+        #endregion
+
+        #region 获取/设置 字段值
+        /// <summary>获取/设置 字段值。</summary>
+        Object this[String name] { get; set; }
+        #endregion
+    }
+}
