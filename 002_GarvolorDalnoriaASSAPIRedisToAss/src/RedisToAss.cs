@@ -179,7 +179,7 @@ namespace Garvolor.Dalnoria.ASS.API.RedisToAss
                 }
                 else if (adc.PutInModelType == 1)    //按千次展现计费
                 {
-                    costamount = sprice * (adopd.ShowNum / 1000);
+                    costamount = sprice * adopd.ShowNum / 1000;
                 }
 
                 //如果CostAmount的值都大于TotalPrice，取TotalPrice
