@@ -92,7 +92,7 @@ namespace Garvolor.Dalnoria.API.MaspToRedis
         /// <param name="nID">广告平台商ID 主键</param>
         /// <param name="eComm">指令</param>
         /// <returns>删除是否成功</returns>
-        public int DelAdPlatformProvider(int nID, Garvolor.Dalnoria.API.Model.ECommand eComm,bool IsBak)
+        public int DelAdPlatformProvider(int nID, ECommand eComm,bool IsBak)
         {
             int nResult = 0;
             string strSQL;
@@ -145,7 +145,7 @@ namespace Garvolor.Dalnoria.API.MaspToRedis
         /// <param name="nID">主键</param>
         /// <param name="eComm">指令</param>
         /// <returns>是否已经存在</returns>
-        public bool ExistAdPlatformProvider(int nID, Garvolor.Dalnoria.API.Model.ECommand eComm)
+        public bool ExistAdPlatformProvider(int nID, ECommand eComm)
         {
             bool bResult = false;
             string strSQL;
@@ -192,7 +192,7 @@ namespace Garvolor.Dalnoria.API.MaspToRedis
         /// <param name="objAdPlatformProvider">广告平台商实体</param>
         /// <param name="eComm">指令</param>
         /// <returns>添加是否成功</returns>
-        public bool AddAdPlatformProvider(AdPlatformProvider objAdPlatformProvider, Garvolor.Dalnoria.API.Model.ECommand eComm)
+        public bool AddAdPlatformProvider(AdPlatformProvider objAdPlatformProvider, ECommand eComm)
         {
             bool bResult = false;
             string strSQL;
@@ -1581,7 +1581,7 @@ namespace Garvolor.Dalnoria.API.MaspToRedis
         /// <param name="nID">主键</param>
         /// <param name="eComm">指令</param>
         /// <returns></returns>
-        public bool ExistAd(int nID, Garvolor.Dalnoria.API.Model.ECommand eComm)
+        public bool ExistAd(int nID, ECommand eComm)
         {
             bool bResult = false;
             string strSQL;

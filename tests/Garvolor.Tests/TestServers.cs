@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -100,6 +101,7 @@ namespace Garvolor.Tests
             cfg.AppSettings.Settings.Add(key, value);
             cfg.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
+            ForgetCachedConfig();
         }
 
         /// <summary>Writes a connection string into this test run's config file and makes ConfigurationManager read it anew.</summary>
@@ -110,6 +112,14 @@ namespace Garvolor.Tests
             cfg.ConnectionStrings.ConnectionStrings.Add(new ConnectionStringSettings(name, value, "System.Data.SqlClient"));
             cfg.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("connectionStrings");
+            ForgetCachedConfig();
+        }
+
+        /// <summary>Mono's ConfigurationManager takes RefreshSection only once: drop its cached configuration so the next read loads the file.</summary>
+        static void ForgetCachedConfig()
+        {
+            var system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
+            system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
         }
 
         static int FreePort()
