@@ -6,7 +6,6 @@
  */
 using System;
 using System.Runtime.Serialization;
-using Garvolor.Framework.Common;
 
 namespace Garvolor.Dalnoria.API.Model
 {
