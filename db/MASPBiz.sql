@@ -1568,3 +1568,209 @@ CREATE TABLE [UserRole] (
   [UserID] bigint,
   [SystemRoleID] bigint
 );
+-- issue 9 (lookups, searches, site content): the views of the IsView entities (vwNotice, vwContactUs,
+-- vwCooperationPartners, vwUserEmailInfo), columns as their BindColumns say, joined from the tables the names
+-- imply; the partner tables behind vwCooperationPartners (SystemApplication's CooperationPartnersInApplications).
+CREATE TABLE IF NOT EXISTS [CooperationPartners] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [PartnersName] nvarchar(50),
+  [PartnersImageUrl] nvarchar(300),
+  [WebSite] nvarchar(300),
+  [SortCode] int DEFAULT 1,
+  [IsEffective] bit DEFAULT 1,
+  [DeletionStateCode] bit DEFAULT 0,
+  [CreatedOn] datetime,
+  [CreatedBy] varchar(50),
+  [CreatedByName] nvarchar(150),
+  [ModifiedOn] datetime,
+  [ModifiedBy] varchar(50),
+  [ModifiedByName] nvarchar(150)
+);
+CREATE TABLE IF NOT EXISTS [CooperationPartnersInApplication] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SystemApplicationID] bigint,
+  [CooperationPartnersID] bigint
+);
+CREATE VIEW [vwNotice] AS
+  SELECT sa.[AppCode] AS [AppCode], n.[ID] AS [ID], n.[NoticeType] AS [NoticeType], n.[Subject] AS [Subject],
+         n.[Summary] AS [Summary], n.[Content] AS [Content], n.[PublishTime] AS [PublishTime], n.[ClickNum] AS [ClickNum],
+         n.[IsTop] AS [IsTop], n.[IsEffective] AS [IsEffective], n.[DeletionStateCode] AS [DeletionStateCode],
+         n.[CreatedOn] AS [CreatedOn], n.[CreatedBy] AS [CreatedBy], n.[CreatedByName] AS [CreatedByName],
+         n.[ModifiedOn] AS [ModifiedOn], n.[ModifiedBy] AS [ModifiedBy], n.[ModifiedByName] AS [ModifiedByName],
+         n.[ImgUrl] AS [ImgUrl]
+  FROM [Notice] n
+  JOIN [NoticeInApplication] nia ON nia.[NoticeID] = n.[ID]
+  JOIN [SystemApplication] sa ON sa.[ID] = nia.[SystemApplicationID];
+CREATE VIEW [vwContactUs] AS
+  SELECT sa.[AppCode] AS [AppCode], c.[ID] AS [ID], c.[Title] AS [Title], c.[Tel] AS [Tel], c.[Tax] AS [Tax],
+         c.[QQ] AS [QQ], c.[Email] AS [Email], c.[ContactAddress] AS [ContactAddress], c.[SortCode] AS [SortCode],
+         c.[IsEffective] AS [IsEffective], c.[DeletionStateCode] AS [DeletionStateCode], c.[CreatedOn] AS [CreatedOn],
+         c.[CreatedBy] AS [CreatedBy], c.[CreatedByName] AS [CreatedByName], c.[ModifiedOn] AS [ModifiedOn],
+         c.[ModifiedBy] AS [ModifiedBy], c.[ModifiedByName] AS [ModifiedByName]
+  FROM [ContactUs] c
+  JOIN [ContactUsInApplication] cia ON cia.[ContactUsID] = c.[ID]
+  JOIN [SystemApplication] sa ON sa.[ID] = cia.[SystemApplicationID];
+CREATE VIEW [vwCooperationPartners] AS
+  SELECT sa.[AppCode] AS [AppCode], p.[ID] AS [ID], p.[PartnersName] AS [PartnersName],
+         p.[PartnersImageUrl] AS [PartnersImageUrl], p.[WebSite] AS [WebSite], p.[SortCode] AS [SortCode],
+         p.[IsEffective] AS [IsEffective], p.[DeletionStateCode] AS [DeletionStateCode], p.[CreatedOn] AS [CreatedOn],
+         p.[CreatedBy] AS [CreatedBy], p.[CreatedByName] AS [CreatedByName], p.[ModifiedOn] AS [ModifiedOn],
+         p.[ModifiedBy] AS [ModifiedBy], p.[ModifiedByName] AS [ModifiedByName]
+  FROM [CooperationPartners] p
+  JOIN [CooperationPartnersInApplication] pia ON pia.[CooperationPartnersID] = p.[ID]
+  JOIN [SystemApplication] sa ON sa.[ID] = pia.[SystemApplicationID];
+-- vwUserEmailInfo: the mail addresses of the effective advertisers (Type 1) and ad platform providers (Type 2).
+CREATE VIEW [vwUserEmailInfo] AS
+  SELECT a.[ID] AS [ID], a.[LoginAccountEmail] AS [Email], a.[CompanyName] AS [Name], 1 AS [Type]
+  FROM [Advertisers] a WHERE a.[IsEffective] = 1 AND a.[DeletionStateCode] = 0
+  UNION ALL
+  SELECT p.[ID], p.[LoginEmail], p.[CompanyName], 2
+  FROM [ADPlatformProvider] p WHERE p.[IsEffective] = 1 AND p.[DeletionStateCode] = 0;
+-- issue 8: rows the OSS business rules read: the four data-dictionary pick-lists AssStruct loads,
+-- the email templates EmailPlushComon fills in, and the default delivery price.
+INSERT INTO [DataDictionaryCategory] ([DictionaryTypeCode], [DictionaryTypeName], [ParentID], [IsEffective], [DeletionStateCode], [CreatedOn], [CreatedBy], [CreatedByName]) VALUES
+  ('PutInPlatformType', '投放平台', 0, 1, 0, '2015-01-01 00:00:00.000', 1, 'admin'),
+  ('MobileNetWorkType', '运营商', 0, 1, 0, '2015-01-01 00:00:00.000', 1, 'admin'),
+  ('NewWorkType', '联网方式', 0, 1, 0, '2015-01-01 00:00:00.000', 1, 'admin'),
+  ('SexSectionType', '年龄段', 0, 1, 0, '2015-01-01 00:00:00.000', 1, 'admin');
+INSERT INTO [DataDictionaryItem] ([DictionaryItemName], [DictionaryItemValue], [DataDictionaryCategoryID], [IsEffective], [DeletionStateCode])
+  SELECT n, v, (SELECT [ID] FROM [DataDictionaryCategory] WHERE [DictionaryTypeCode] = c), 1, d FROM (
+    SELECT 'PutInPlatformType' AS c, 'iOS' AS n, '2' AS v, 0 AS d UNION ALL
+    SELECT 'PutInPlatformType', '其他', '10', 0 UNION ALL
+    SELECT 'PutInPlatformType', 'Android', '1', 0 UNION ALL
+    SELECT 'PutInPlatformType', 'Windows Phone', '3', 0 UNION ALL
+    SELECT 'MobileNetWorkType', '中国移动', '1', 0 UNION ALL
+    SELECT 'MobileNetWorkType', '中国联通', '2', 0 UNION ALL
+    SELECT 'MobileNetWorkType', '中国电信', '3', 0 UNION ALL
+    SELECT 'NewWorkType', 'WIFI', '1', 0 UNION ALL
+    SELECT 'NewWorkType', '2G', '2', 0 UNION ALL
+    SELECT 'NewWorkType', '3G', '3', 0 UNION ALL
+    SELECT 'NewWorkType', 'GPRS', '9', 1 UNION ALL
+    SELECT 'SexSectionType', '18岁以下', '1', 0 UNION ALL
+    SELECT 'SexSectionType', '18-30岁', '2', 0 UNION ALL
+    SELECT 'SexSectionType', '30岁以上', '3', 0);
+INSERT INTO [EmailTemplate] ([TemplateCode], [TemplateName], [EmailSubject], [EmailContent], [IsEffective], [DeletionStateCode], [CreatedOn], [CreatedBy], [CreatedByName]) VALUES
+  ('ASSRegisterActivate', '广告主注册激活', '广告主账号激活', '[#name#]您好：您的账号[#account#]已开通，密码[#pwd#]，激活码[#safeCode#]', 1, 0, '2015-01-01 00:00:00.000', '1', 'admin'),
+  ('MASRegisterActivate', '媒介注册激活', '媒介账号激活', '[#name#]您好：您的账号[#account#]已开通，密码[#pwd#]，激活码[#safeCode#]', 1, 0, '2015-01-01 00:00:00.000', '1', 'admin'),
+  ('ASSFailActivate', '广告主注册未通过', '广告主注册未通过', '[#name#]您好：您的账号[#account#]未通过审核', 0, 0, '2015-01-01 00:00:00.000', '1', 'admin'),
+  ('ASSForgetPassword', '广告主找回密码', '找回密码', '[#name#]您好：账号[#account#]的验证码为[#safeCode#]', 1, 0, '2015-01-01 00:00:00.000', '1', 'admin'),
+  ('SDKAuditPass', 'SDK审核通过', 'SDK审核通过', '[#name#]您好：账号[#account#]的SDK [#sdkName#] [#versionNumber#] 已审核通过', 1, 0, '2015-01-01 00:00:00.000', '1', 'admin'),
+  ('SDKAuditFail', 'SDK审核未通过', 'SDK审核未通过', '[#name#]您好：账号[#account#]的SDK [#sdkName#] [#versionNumber#] 未通过审核，原因：[#reason#]', 1, 0, '2015-01-01 00:00:00.000', '1', 'admin'),
+  ('MasApiDoumentUpdate', 'API文档更新', 'API文档更新通知', 'API文档已更新，请登录查看', 1, 0, '2015-01-01 00:00:00.000', '1', 'admin');
+INSERT INTO [AdvertisersDeliveryPrice] ([PriceConfigurationItems], [ShowAmountPutInPrice], [TrafficPutInPrice], [IsDefault], [SortCode], [IsEffective], [DeletionStateCode], [CreatedOn], [CreatedBy], [CreatedByName]) VALUES
+  ('默认投放价格', 5.5, 0.8, 1, 1, 1, 0, '2015-01-01 00:00:00.000', 1, 'admin'),
+  ('促销投放价格', 4, 0.6, 0, 2, 1, 0, '2015-01-01 00:00:00.000', 1, 'admin');
+-- issue 9 (charts, exports, MAS): columns the chart SQL reads that the entities do not bind
+-- (AdvertisersDetailInfo.GetData, AdvertisesDetailDataReport.GetDetailData, AudienceAreaAnalysis.GetData/GetList),
+-- and the MAS dashboard procedures (T-SQL, one GO batch each; run by the stand-in's tsql.py).
+ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [CreativeTotal] int DEFAULT 0;
+ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [PassAuditCreativeNum] int DEFAULT 0;
+ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [WaitAuditCreativeNum] int DEFAULT 0;
+ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [NotAuditCreativeNum] int DEFAULT 0;
+ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [StopCreativeNum] int DEFAULT 0;
+ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [DeleteCreativeNum] int DEFAULT 0;
+ALTER TABLE [AdvertisesDetailDataReport] ADD COLUMN [ClickRate] decimal DEFAULT 0;
+ALTER TABLE [AudienceAreaAnalysis] ADD COLUMN [DistributNumCPM] bigint DEFAULT 0;
+ALTER TABLE [AudienceAreaAnalysis] ADD COLUMN [DistributNumCPC] bigint DEFAULT 0;
+GO
+-- Per client (1 Android, 2 iOS, 3 WP) of one ad platform provider, over all its SDK monthly statistics:
+-- incomestr/showstr/clickstr = 'SDKVersion:value' items, largest first, comma separated;
+-- totalstr = 'income,shows,clicks' (income with 2 decimals).
+CREATE PROCEDURE [Pro_GetSdkDataStrings]
+    @adppId bigint
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT c.Client,
+        (SELECT STRING_AGG(x.item, ',') WITHIN GROUP (ORDER BY x.v DESC, x.item)
+           FROM (SELECT TOP 1000 SDKVersionNumber + ':' + LTRIM(STR(SUM(Income), 18, 2)) AS item, SUM(Income) AS v
+                   FROM MasSdkMonthlyStatistics WHERE ADPlatformProviderID = @adppId AND Client = c.Client
+                  GROUP BY SDKVersionNumber ORDER BY SUM(Income) DESC, SDKVersionNumber) x) AS incomestr,
+        (SELECT STRING_AGG(x.item, ',') WITHIN GROUP (ORDER BY x.v DESC, x.item)
+           FROM (SELECT TOP 1000 SDKVersionNumber + ':' + CONVERT(varchar(20), SUM(ShowNum)) AS item, SUM(ShowNum) AS v
+                   FROM MasSdkMonthlyStatistics WHERE ADPlatformProviderID = @adppId AND Client = c.Client
+                  GROUP BY SDKVersionNumber ORDER BY SUM(ShowNum) DESC, SDKVersionNumber) x) AS showstr,
+        (SELECT STRING_AGG(x.item, ',') WITHIN GROUP (ORDER BY x.v DESC, x.item)
+           FROM (SELECT TOP 1000 SDKVersionNumber + ':' + CONVERT(varchar(20), SUM(ClickNum)) AS item, SUM(ClickNum) AS v
+                   FROM MasSdkMonthlyStatistics WHERE ADPlatformProviderID = @adppId AND Client = c.Client
+                  GROUP BY SDKVersionNumber ORDER BY SUM(ClickNum) DESC, SDKVersionNumber) x) AS clickstr,
+        LTRIM(STR(c.Income, 18, 2)) + ',' + CONVERT(varchar(20), c.ShowNum) + ',' + CONVERT(varchar(20), c.ClickNum) AS totalstr
+    FROM (SELECT Client, ISNULL(SUM(Income), 0) AS Income, ISNULL(SUM(ShowNum), 0) AS ShowNum, ISNULL(SUM(ClickNum), 0) AS ClickNum
+            FROM MasSdkMonthlyStatistics WHERE ADPlatformProviderID = @adppId GROUP BY Client) c
+    ORDER BY c.Client
+END
+GO
+-- One row for one ad platform provider, over its area statistics: incomestr/showstr/clickstr =
+-- 'Province:value' items, largest first, comma separated; totalstr = 'income;shows;clicks'. No row without data.
+CREATE PROCEDURE [Pro_GetMapDataStrings]
+    @adppId bigint
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT
+        (SELECT STRING_AGG(x.item, ',') WITHIN GROUP (ORDER BY x.v DESC, x.item)
+           FROM (SELECT TOP 1000 ProvinceName + ':' + LTRIM(STR(SUM(Income), 18, 2)) AS item, SUM(Income) AS v
+                   FROM MasAreaStatistics WHERE ADPlatformProviderID = @adppId
+                  GROUP BY ProvinceName ORDER BY SUM(Income) DESC, ProvinceName) x) AS incomestr,
+        (SELECT STRING_AGG(x.item, ',') WITHIN GROUP (ORDER BY x.v DESC, x.item)
+           FROM (SELECT TOP 1000 ProvinceName + ':' + CONVERT(varchar(20), SUM(ShowNum)) AS item, SUM(ShowNum) AS v
+                   FROM MasAreaStatistics WHERE ADPlatformProviderID = @adppId
+                  GROUP BY ProvinceName ORDER BY SUM(ShowNum) DESC, ProvinceName) x) AS showstr,
+        (SELECT STRING_AGG(x.item, ',') WITHIN GROUP (ORDER BY x.v DESC, x.item)
+           FROM (SELECT TOP 1000 ProvinceName + ':' + CONVERT(varchar(20), SUM(ClickNum)) AS item, SUM(ClickNum) AS v
+                   FROM MasAreaStatistics WHERE ADPlatformProviderID = @adppId
+                  GROUP BY ProvinceName ORDER BY SUM(ClickNum) DESC, ProvinceName) x) AS clickstr,
+        LTRIM(STR(ISNULL(SUM(Income), 0), 18, 2)) + ';' + CONVERT(varchar(20), ISNULL(SUM(ShowNum), 0)) + ';'
+            + CONVERT(varchar(20), ISNULL(SUM(ClickNum), 0)) AS totalstr
+    FROM MasAreaStatistics WHERE ADPlatformProviderID = @adppId
+    HAVING COUNT(*) > 0
+END
+GO
+-- The twelve months up to the current one, oldest first: xAs = 'yyyy-MM', yIncome = the provider's income of
+-- that month (MasIncomeMonthlyStatistics, 0 when none).
+CREATE PROCEDURE [Pro_GetNearestYearTrendData]
+    @adppID bigint
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CONVERT(varchar(7), m.d, 120) AS xAs,
+        CAST(ISNULL((SELECT SUM(s.Income) FROM MasIncomeMonthlyStatistics s
+                      WHERE s.ADPlatformProviderID = @adppID AND CAST(s.Years AS int) = YEAR(m.d)
+                        AND CAST(s.Months AS int) = MONTH(m.d)), 0) AS DECIMAL(18, 2)) AS yIncome
+    FROM (SELECT DATEADD(month, -n.n, GETDATE()) AS d
+            FROM (SELECT 0 AS n UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4
+                  UNION ALL SELECT 5 UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9
+                  UNION ALL SELECT 10 UNION ALL SELECT 11) n) m
+    ORDER BY m.d
+END
+GO
+-- issue 5: the data-dictionary rows that RedisToAss.PostbackSdkCharge looks up
+INSERT INTO [DataDictionaryCategory] ([DictionaryTypeCode], [DictionaryTypeName], [IsEffective], [DeletionStateCode]) VALUES ('ClientType', '系统', 1, 0);
+INSERT INTO [DataDictionaryCategory] ([DictionaryTypeCode], [DictionaryTypeName], [IsEffective], [DeletionStateCode]) VALUES ('DeviceType', '设备类型', 1, 0);
+INSERT INTO [DataDictionaryCategory] ([DictionaryTypeCode], [DictionaryTypeName], [IsEffective], [DeletionStateCode]) VALUES ('AdSpaceType', '广告位类型', 1, 0);
+INSERT INTO [DataDictionaryItem] ([DictionaryItemName], [DictionaryItemValue], [DataDictionaryCategoryID], [SortCode], [IsEffective], [DeletionStateCode])
+  SELECT v.name, v.value, c.[ID], v.value, 1, 0 FROM [DataDictionaryCategory] c JOIN (
+    SELECT 'ClientType' code, 'android' name, '1' value UNION ALL SELECT 'ClientType', 'ios', '2' UNION ALL SELECT 'ClientType', 'wp', '3'
+    UNION ALL SELECT 'DeviceType', '手机', '1' UNION ALL SELECT 'DeviceType', '平板', '2'
+    UNION ALL SELECT 'AdSpaceType', 'Banner', '1' UNION ALL SELECT 'AdSpaceType', '插屏', '2' UNION ALL SELECT 'AdSpaceType', '全屏', '3') v
+  ON c.[DictionaryTypeCode] = v.code;
+-- issue 4: the country table behind BaseProvince.BaseCountry / BaseCity.BaseCountry (entity BaseCountry)
+CREATE TABLE IF NOT EXISTS [BaseCountry] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Code] nvarchar(20),
+  [Name] nvarchar(100),
+  [ShortName] nvarchar(50),
+  [CRCode] nvarchar(20),
+  [Longitude] nvarchar(50),
+  [Dimensions] nvarchar(50),
+  [IsSystem] bit,
+  [SortCode] int DEFAULT 1,
+  [IsEffective] bit DEFAULT 1,
+  [DeletionStateCode] bit DEFAULT 0,
+  [CreatedOn] datetime,
+  [CreatedBy] bigint,
+  [CreatedByName] nvarchar(150),
+  [ModifiedOn] datetime,
+  [ModifiedBy] bigint,
+  [ModifiedByName] nvarchar(150)
+);

@@ -9,8 +9,6 @@ using XCode;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using XCode.Exceptions;
-using XCode.Membership;
 namespace Garvolor.Dalnoria.Entities{
 	/// <summary>展示、点击和安装的回调</summary>
 [Serializable]

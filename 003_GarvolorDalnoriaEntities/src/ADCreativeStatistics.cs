@@ -276,31 +276,4 @@ namespace Garvolor.Dalnoria.Entities
         }
         #endregion
     }
-
-    /// <summary>广告主创意统计表接口</summary>
-    public partial interface IADCreativeStatistics
-    {
-        #region 属性
-        /// <summary>主键ID(自增列)</summary>
-        Int64 ID { get; set; }
-
-        /// <summary>广告主ID</summary>
-        Int64 AdvertisersID { get; set; }
-
-        /// <summary>广告创意ID</summary>
-        Int64 ADCreativeID { get; set; }
-
-        /// <summary>请求数</summary>
-        Int64 RequestNum { get; set; }
-
-        /// <summary>展示数</summary>
-        Int64 ShowNum { get; set; }
-
-        /// <summary>点击数</summary>
-        Int64 ClickNum { get; set; }
-
-        /// <summary>消耗金额</summary>
-        Decimal CostAmount { get; set; }
-        #endregion
-    }
 }

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Web.Mvc;
 using XCode;
-using XCode.Membership;
 using XCode.Configuration;
 using System.Xml.Serialization;
 using XCode.DataAccessLayer;

@@ -5,7 +5,6 @@ using XCode;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using Garvolor.Dalnoria.ASSBusiness;
 using System.Xml.Serialization;
 
 namespace Garvolor.Dalnoria.Entities

@@ -5,13 +5,11 @@ using System.Text;
 using System.Xml.Serialization;
 using Garvolor.Framework.Common;
 using Garvolor.Dalnoria.ASS.Common;
-using Garvolor.Dalnoria.ASS.Common.Interface;
 using NewLife.Reflection;
 using XCode;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using XCode.Exceptions;
 
 namespace Garvolor.Dalnoria.Entities
 {

@@ -5,7 +5,6 @@ using System.Web;
 using NewLife.Log;
 using XCode;
 using XCode.Configuration;
-using XCode.Membership;
 using System.Web.Script.Serialization;
 using XCode.Cache;
 using System.ComponentModel;

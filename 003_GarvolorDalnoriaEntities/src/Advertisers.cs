@@ -10,7 +10,6 @@ using XCode.DataAccessLayer;
 using NewLife.Log;
 
 using Garvolor.Dalnoria.OSS.Business.OssCommon;
-using Garvolor.Dalnoria.OSS.Business.Entities;
 
 namespace Garvolor.Dalnoria.Entities
 {

@@ -224,29 +224,4 @@ namespace Garvolor.Dalnoria.Entities
         }
         #endregion
     }
-
-    /// <summary>广告主详细信息接口</summary>
-    public partial interface IAdvertisersDetailInfo
-    {
-        #region 属性
-        /// <summary>主键ID</summary>
-        Int64 ID { get; set; }
-
-        /// <summary>广告主ID</summary>
-        Int64 AdvertisersID { get; set; }
-
-        /// <summary>账户余额（可用余额+冻结余额）</summary>
-        Decimal AccountBalance { get; set; }
-
-        /// <summary>可用余额</summary>
-        Decimal AvailableBalance { get; set; }
-
-        /// <summary>冻结金额</summary>
-        Decimal FreezeBalance { get; set; }
-
-
-        /// <summary>广告主</summary>
-        Advertisers Advertisers { get; set; }
-        #endregion
-    }
 }

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Xml.Serialization;
-using Garvolor.Dalnoria.Service;
 using XCode;
 using XCode.Cache;
 using XCode.Configuration;

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data;
 using Garvolor.Dalnoria.Entities;
 using XCode;
-using XCode.Accessors;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;

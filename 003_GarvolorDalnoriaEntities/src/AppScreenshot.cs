@@ -8,8 +8,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Xml.Serialization;
-using Garvolor.Dalnoria.Common;
-using Garvolor.Dalnoria.Common.Plugin;
 using NewLife;
 using NewLife.Log;
 using XCode;

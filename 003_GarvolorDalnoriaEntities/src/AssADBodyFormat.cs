@@ -6,14 +6,12 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Xml.Serialization;
-using Garvolor.Dalnoria.Common.Plugin;
 using NewLife;
 using NewLife.Log;
 using XCode;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using XCode.Extension;
 using System.Web.Mvc;
 
 namespace Garvolor.Dalnoria.Entities

@@ -8,7 +8,6 @@ using XCode;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using Garvolor.Framework.Common.Extension;
 using System.Web.Mvc;
 
 namespace Garvolor.Dalnoria.Entities

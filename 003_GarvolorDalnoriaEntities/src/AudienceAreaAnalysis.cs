@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
-using Garvolor.Dalnoria.Common;
 using XCode;
 using XCode.Cache;
 using XCode.Configuration;

@@ -9,7 +9,6 @@ namespace Garvolor.Dalnoria.Entities
     using System.Text;
     using System.Xml.Serialization;
     using XCode;
-    using XCode.Accessor;
     using XCode.Cache;
     using XCode.Configuration;
     using XCode.DataAccessLayer;

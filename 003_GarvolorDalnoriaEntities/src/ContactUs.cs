@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
-using Garvolor.Dalnoria.Common;
 using XCode;
 using XCode.Configuration;
 using XCode.DataAccessLayer;

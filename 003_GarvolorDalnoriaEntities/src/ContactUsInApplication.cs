@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Xml.Serialization;
-using Garvolor.Dalnoria.Common;
 using XCode;
 using XCode.Configuration;
 using XCode.DataAccessLayer;

@@ -11,7 +11,6 @@ using Garvolor.Dalnoria.ASS.Common;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using XCode.Exceptions;
 
 namespace Garvolor.Dalnoria.Entities
 {

@@ -11,7 +11,6 @@ using XCode;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using XCode.Membership;
 using System.Web;
 using System.Web.Security;
 using Garvolor.Framework.Common;

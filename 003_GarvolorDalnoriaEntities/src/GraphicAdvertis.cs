@@ -7,12 +7,10 @@ using System.Xml.Serialization;
 using NewLife.Log;
 using NewLife.Security;
 using NewLife.Web;
-using NewLife.Exceptions;
 using Garvolor.Dalnoria.ASS.Common;
 using XCode;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using XCode.Membership;
 using System.ComponentModel.DataAnnotations;
 namespace Garvolor.Dalnoria.Entities
 {

@@ -18,6 +18,8 @@ namespace Garvolor.Dalnoria.Entities
         decimal AvailableBalance { get; set; }
         /// <summary>冻结余额(账户冻结状态)</summary>
         decimal FreezeBalance { get; set; }
+        /// <summary>广告主</summary>
+        Advertisers Advertisers { get; set; }
         #endregion
         #region 方法
 

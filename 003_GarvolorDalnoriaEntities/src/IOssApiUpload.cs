@@ -1,6 +1,5 @@
 using System;
 using XCode;
-using XCode.Accessor;
 
 namespace Garvolor.Dalnoria.Entities
 {

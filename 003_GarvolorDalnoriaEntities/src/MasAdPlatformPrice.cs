@@ -2,13 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Xml.Serialization;
-using Garvolor.Dalnoria.Service;
 using NewLife.Log;
 using XCode;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using Garvolor.Framework;
 namespace Garvolor.Dalnoria.Entities
 {
 	/// <summary>Mas.付费形式</summary>

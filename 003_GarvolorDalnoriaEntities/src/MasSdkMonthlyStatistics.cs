@@ -346,44 +346,4 @@ namespace Garvolor.Dalnoria.Entities
         }
         #endregion
     }
-    /// <summary>SDK年月报表接口</summary>
-    public interface IMasSdkMonthlyStatistics
-    {
-        #region 属性
-        /// <summary>主键ID(自增列)</summary>
-        Int64 ID { get; set; }
-
-        /// <summary>广告平台商ID</summary>
-        Int64 ADPlatformProviderID { get; set; }
-
-        /// <summary>广告平台商名称</summary>
-        String CompanyName { get; set; }
-
-        /// <summary>系统（1：android 2：ios 3：wp）</summary>
-        Int32 Client { get; set; }
-
-        /// <summary>系统名称</summary>
-        String ClientName { get; set; }
-
-        /// <summary>SDK版本号</summary>
-        String SDKVersionNumber { get; set; }
-
-        /// <summary>年份</summary>
-        String Years { get; set; }
-
-        /// <summary>月份</summary>
-        String Months { get; set; }
-
-        /// <summary>请求数</summary>
-        Int64 RequestNum { get; set; }
-
-        /// <summary>展示数</summary>
-        Int64 ShowNum { get; set; }
-
-        /// <summary>点击数</summary>
-        Int64 ClickNum { get; set; }
-        /// <summary>收入</summary>
-        Decimal Income { get; set; }
-        #endregion
-    }
 }

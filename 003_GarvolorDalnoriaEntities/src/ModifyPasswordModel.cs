@@ -6,7 +6,6 @@ using Garvolor.Dalnoria.Entities;
 using XCode;
 using XCode.DataAccessLayer;
 using XCode.Configuration;
-using XCode.Membership;
 
 namespace Garvolor.Dalnoria.Entities
 {
@@ -37,7 +36,7 @@ namespace Garvolor.Dalnoria.Entities
         /// </summary>
         [Required(ErrorMessage = "确认新密码不能为空")]
         [StringLength(20, MinimumLength = 6, ErrorMessage = "密码长度为6到20个字符之间")]
-        [Compare("NewPassword", ErrorMessage = "两次输入的密码不一致")]
+        [System.Web.Mvc.Compare("NewPassword", ErrorMessage = "两次输入的密码不一致")]
         [DataType(DataType.Password)]
         [Display(Name = "确认新密码")]
         [DisplayName("确认新密码")]

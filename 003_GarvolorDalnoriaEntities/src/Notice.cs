@@ -7,10 +7,8 @@ using System.Web.UI;
 using System.ComponentModel;
 using System.Web.UI.WebControls;
 using System.Xml.Serialization;
-using Garvolor.Dalnoria.Common;
 using XCode;
 using XCode.Configuration;
-using XCode.Membership;
 using XCode.DataAccessLayer;
 using System.Data;
 

@@ -3,10 +3,8 @@ using System.Web.UI;
 using System.ComponentModel;
 using System.Web.UI.WebControls;
 using System.Xml.Serialization;
-using Garvolor.Dalnoria.Common;
 using XCode;
 using XCode.Configuration;
-using XCode.Membership;
 using XCode.DataAccessLayer;
 
 namespace Garvolor.Dalnoria.Entities

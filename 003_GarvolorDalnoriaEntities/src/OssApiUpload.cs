@@ -9,6 +9,7 @@ namespace Garvolor.Dalnoria.Entities
     using System.Xml.Serialization;
     using Garvolor.Dalnoria.OSS.Business.BLL;
     using Garvolor.Dalnoria.OSS.Business.OssCommon;
+    using OssCommon = Garvolor.Dalnoria.OSS.Business.OssCommon;
     using NewLife.Reflection;
     using XCode;
     using XCode.Cache;

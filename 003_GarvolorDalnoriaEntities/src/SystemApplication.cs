@@ -10,8 +10,6 @@ using XCode;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using Garvolor.Dalnoria.IBLL;
-using ZR.BLL;
 using System.Data.Common;
 using System.Web.Mvc;
 using Garvolor.Framework.Common;

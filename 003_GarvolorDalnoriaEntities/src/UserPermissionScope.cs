@@ -11,7 +11,6 @@ using XCode;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using XCode.Membership;
 
 namespace Garvolor.Dalnoria.Entities
 {
@@ -236,43 +235,6 @@ namespace Garvolor.Dalnoria.Entities
 		#endregion
 
 		#region 关联映射
-		#endregion
-    }
-        /// <summary>用户权限管理接口</summary>
-    public partial interface IUserPermissionScope
-    {
-        #region 属性
-		/// <summary>主键ID(自增列)</summary>
-		Int64 ID { get; set; }
-
-		/// <summary>什么类型的（主体）</summary>
-		String ResourceCategory { get; set; }
-
-		/// <summary>什么资源（主体）</summary>
-		String ResourceId { get; set; }
-
-		/// <summary>对什么类型的</summary>
-		String TargetCategory { get; set; }
-
-		/// <summary>对什么资源</summary>
-		String TargetId { get; set; }
-
-		/// <summary>有什么操作权限</summary>
-		Int64 Permission { get; set; }
-
-		/// <summary>操作权限条件</summary>
-		String PermissionConstraint { get; set; }
-
-		/// <summary>默认数据</summary>
-		Boolean IsDefaultData { get; set; }
-		#endregion
-
-		#region 获取/设置 字段值
-        /// <summary>获取/设置 字段值。</summary>
-        /// <remarks>一个索引，基类使用反射实现。</remarks>
-        /// <param name="name">字段名</param>
-        /// <returns></returns>
-        Object this[String name] { get; set; }
 		#endregion
     }
 }

@@ -11,7 +11,6 @@ using XCode;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using XCode.Membership;
 
 namespace Garvolor.Dalnoria.Entities
 {
@@ -211,28 +210,5 @@ namespace Garvolor.Dalnoria.Entities
 
 		#endregion
 
-	}
-
-	/// <summary>用户角色关系管理接口</summary>
-	public partial interface IUserRole
-	{
-		#region 属性
-		/// <summary>主键ID(自增列)</summary>
-		Int64 ID { get; set; }
-
-		/// <summary>用户ID</summary>
-		Int64 UserID { get; set; }
-
-		/// <summary>角色ID</summary>
-		Int64 SystemRoleID { get; set; }
-		#endregion
-
-		#region 获取/设置 字段值
-        /// <summary>获取/设置 字段值。</summary>
-        /// <remarks>一个索引，基类使用反射实现。</remarks>
-        /// <param name="name">字段名</param>
-        /// <returns></returns>
-        Object this[String name] { get; set; }
-		#endregion
 	}
 }

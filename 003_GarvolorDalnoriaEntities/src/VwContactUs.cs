@@ -12,7 +12,6 @@ using XCode;
 using XCode.Cache;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using XCode.Membership;
 
 namespace Garvolor.Dalnoria.Entities
 {
@@ -376,68 +375,4 @@ namespace Garvolor.Dalnoria.Entities
 		#region 扩展属性
 		#endregion
 	}
-    /// <summary>接口</summary>
-    public partial interface IVwContactUs
-    {
-        #region 属性
-		/// <summary>AppCode</summary>
-		String AppCode { get; set; }
-
-		/// <summary>ID</summary>
-		Int64 ID { get; set; }
-
-		/// <summary>Title</summary>
-		String Title { get; set; }
-
-		/// <summary>Tel</summary>
-		String Tel { get; set; }
-
-		/// <summary>Tax</summary>
-		String Tax { get; set; }
-
-		/// <summary>QQ</summary>
-		String QQ { get; set; }
-
-		/// <summary>Email</summary>
-		String Email { get; set; }
-
-		/// <summary>ContactAddress</summary>
-		String ContactAddress { get; set; }
-
-		/// <summary>SortCode</summary>
-		Int32 SortCode { get; set; }
-
-		/// <summary>IsEffective</summary>
-		Boolean IsEffective { get; set; }
-
-		/// <summary>DeletionStateCode</summary>
-		Boolean DeletionStateCode { get; set; }
-
-		/// <summary>CreatedOn</summary>
-		DateTime CreatedOn { get; set; }
-
-		/// <summary>CreatedBy</summary>
-		String CreatedBy { get; set; }
-
-		/// <summary>CreatedByName</summary>
-		String CreatedByName { get; set; }
-
-		/// <summary>ModifiedOn</summary>
-		DateTime ModifiedOn { get; set; }
-
-		/// <summary>ModifiedBy</summary>
-		String ModifiedBy { get; set; }
-
-		/// <summary>ModifiedByName</summary>
-		String ModifiedByName { get; set; }
-		#endregion
-
-		#region 获取/设置 字段值
-        /// <summary>获取/设置 字段值。</summary>
-        /// <remarks>一个索引，基类使用反射实现。</remarks>
-        /// <param name="name">字段名</param>
-        /// <returns></returns>
-        Object this[String name] { get; set; }
-		#endregion
-    }
 }

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using XCode;
 using XCode.Configuration;
 using XCode.DataAccessLayer;
-using XCode.Membership;
 
 namespace Garvolor.Dalnoria.Entities
 {

@@ -21,7 +21,7 @@
 #   (CommandType.StoredProcedure). Every other batch is SQLite SQL, run as it is
 #   (CREATE TABLE with SQLite types, INSERT of data-dictionary rows, ...).
 #   Declared column types drive the TDS result types: int/smallint/tinyint ->
-#   INT, bigint -> BIGINT, bit -> BIT, datetime/date -> DATETIME,
+#   INT, bigint and INTEGER (identity) -> BIGINT, bit -> BIT, datetime/date -> DATETIME,
 #   decimal/numeric/money -> DECIMAL, float/real -> FLOAT, anything else by value
 #   (integer -> BIGINT, real -> FLOAT, text -> NVARCHAR, blob -> VARBINARY).
 # * Requests: SQL batches, RPC (sp_executesql with typed parameters,
@@ -130,9 +130,11 @@ def _conv_dt(b):
     return DTV(b.decode('utf-8', 'replace'))
 
 
-for _n in ('INT', 'INTEGER', 'SMALLINT', 'TINYINT'):
+for _n in ('INT', 'SMALLINT', 'TINYINT'):
     sqlite3.register_converter(_n, _conv_int(I4))
-sqlite3.register_converter('BIGINT', _conv_int(I8))
+# INTEGER is only the identity columns (INTEGER PRIMARY KEY AUTOINCREMENT), bigint in the project's tables
+for _n in ('BIGINT', 'INTEGER'):
+    sqlite3.register_converter(_n, _conv_int(I8))
 sqlite3.register_converter('BIT', _conv_bit)
 for _n in ('DATETIME', 'DATE', 'SMALLDATETIME', 'DATETIME2'):
     sqlite3.register_converter(_n, _conv_dt)
@@ -458,14 +460,21 @@ def dec_scale(vals):
     return min(s, 18)
 
 
-def encode_result(columns, rows):
-    """COLMETADATA + ROWs for one result set."""
+DECL_KINDS = {'int': 'int4', 'integer': 'int4', 'smallint': 'int4', 'tinyint': 'int4', 'bigint': 'int8', 'bit': 'bit',
+              'datetime': 'datetime', 'date': 'datetime', 'smalldatetime': 'datetime', 'datetime2': 'datetime',
+              'decimal': 'decimal', 'numeric': 'decimal', 'money': 'decimal', 'float': 'float', 'real': 'float'}
+
+
+def encode_result(columns, rows, decltypes=None):
+    """COLMETADATA + ROWs for one result set (decltypes: declared column types typing an empty result)."""
     ncol = len(columns)
     types = []
     meta = [struct.pack('<BH', TOK_COLMETADATA, ncol)]
     for ci in range(ncol):
         vals = [row[ci] for row in rows]
         k = pick_column_type(vals)
+        if not rows and decltypes and ci < len(decltypes):
+            k = DECL_KINDS.get((decltypes[ci] or '').split('(')[0].strip().lower(), k)
         extra = {}
         m = struct.pack('<IH', 0, 0x0001 | 0x0008)   # usertype, flags: nullable, updateable-unknown
         if k == 'int4':
@@ -809,7 +818,7 @@ class Session(object):
                 out.extend(self.pending_env)
                 self.pending_env = []
                 if isinstance(ev, tsql.ResultSet):
-                    out.append(encode_result(ev.columns, ev.rows))
+                    out.append(encode_result(ev.columns, ev.rows, ev.decltypes))
                 elif isinstance(ev, tsql.Done):
                     out.append(done_token(TOK_DONEINPROC if inproc else TOK_DONE, DONE_MORE, ev.curcmd, ev.count))
                 elif isinstance(ev, tsql.Info):

@@ -820,9 +820,10 @@ def register_functions(db):
 # running statements
 
 class ResultSet(object):
-    def __init__(self, columns, rows):
+    def __init__(self, columns, rows, decltypes=None):
         self.columns = columns
         self.rows = rows
+        self.decltypes = decltypes    # declared column types, given for an empty result (SQL Server types it anyway)
 
 
 class Done(object):
@@ -1140,7 +1141,7 @@ class Runner(object):
                 yield Done(0xC1, None if self.session.nocount else len(rows))
                 return
             cols = [d[0] for d in cur.description]
-            yield ResultSet(cols, rows)
+            yield ResultSet(cols, rows, None if rows or params else self._decltypes(join(toks, True)))
             yield Done(0xC1, None if self.session.nocount else len(rows))
             return
         cmd = CURCMD.get(first if first != 'WITH' else 'SELECT', 0)
@@ -1150,6 +1151,18 @@ class Runner(object):
         else:
             self.rowcount = 0
             yield Done(cmd, None)
+
+    def _decltypes(self, sql):
+        """Declared types of a query's columns ('' for expressions), read back through a temporary view."""
+        db = self.session.db
+        try:
+            db.execute('DROP VIEW IF EXISTS temp.__result_types')
+            db.execute('CREATE TEMP VIEW __result_types AS ' + sql)
+            types = [r[2] for r in db.execute('PRAGMA temp.table_info(__result_types)').fetchall()]
+            db.execute('DROP VIEW temp.__result_types')
+            return types
+        except Exception:
+            return None
 
     @staticmethod
     def _select_assign(toks):

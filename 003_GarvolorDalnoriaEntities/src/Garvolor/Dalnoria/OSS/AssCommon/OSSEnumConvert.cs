@@ -1,4 +1,5 @@
 using Garvolor.Dalnoria.OSS.Business;
+using OssCommon = Garvolor.Dalnoria.OSS.Business.OssCommon;
 
 namespace Garvolor.Dalnoria.OSS.AssCommon
 {

@@ -1,11 +1,8 @@
 using System;
 using Garvolor.Dalnoria.Entities;
 using Garvolor.Framework.Common;
-using XCode.Exceptions;
-using Garvolor.Dalnoria.ASS;
 using Garvolor.Dalnoria.ASS.Common;
 using Garvolor.Dalnoria.OSS.AssCommon;
-using Garvolor.Dalnoria.OSS.Extensions;
 using Garvolor.Dalnoria.OSS.Business.OssCommon;
 using NewLife.Data;
 using Garvolor.Dalnoria.OSS.Business.Models;

@@ -46,8 +46,8 @@ namespace Garvolor.Dalnoria.OSS.Business.BLL
                 if (String.IsNullOrEmpty(item.ColumnValue[0])) break;//如果没填写条件就退出，也就是说填写了多个查询条件 但是前端的输入是从上至下的必须连续，不连续则退出
                 if (!IsSafeCondition(item)) continue;
                 #region 连接字符串
-                if (!String.IsNullOrEmpty(item.ConnectionWay))
-                sbWhere.AppendFormat(" {0} ", (item.ConnectionWay == null ||item.ConnectionWay == string.Empty ) ? (count > 0 ? " and " :"" ) :"");
+                if (count > 0)
+                sbWhere.Append(" and ");
                 #endregion
                 #region 拼接where 字符
                 if (!String.IsNullOrEmpty(item.Operate))
