@@ -286,8 +286,8 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(885, 472);
-            this.Controls.Add(this.tlspTop);
             this.Controls.Add(this.tbclDetail);
+            this.Controls.Add(this.tlspTop);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "ToRedisFrm";
             this.Text = "MasptoRedis监控扫描程序";

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Garvolor.Dalnoria.API.SqlserverToRedis.Code;
+using Garvolor.Framework.Log;
 
 namespace Garvolor.Dalnoria.API.SqlserverToRedis
 {

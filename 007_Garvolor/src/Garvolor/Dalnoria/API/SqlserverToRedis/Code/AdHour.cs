@@ -3,7 +3,6 @@ using System.Text;
 using System.Data;
 using ServiceStack.Redis;
 using ServiceStack.Redis.Support;
-using ServiceStack.Redis.Generic;
 using Garvolor.Dalnoria.API.MaspToRedis;
 
 namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code

@@ -1,6 +1,5 @@
 using ServiceStack.Redis;
 using ServiceStack.Redis.Support;
-using ServiceStack.Redis.Generic;
 using Garvolor.Dalnoria.API.MaspToRedis;
 
 namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code

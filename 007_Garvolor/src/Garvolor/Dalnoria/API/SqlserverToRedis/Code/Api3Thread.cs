@@ -5,7 +5,6 @@ using System.Net;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;
-using Garvolor.Framework.GenericPool;
 using System.Runtime.Serialization.Json;
 using Garvolor.Framework.Common;
 using Garvolor.Dalnoria.API.SqlserverToRedis.Code._302;

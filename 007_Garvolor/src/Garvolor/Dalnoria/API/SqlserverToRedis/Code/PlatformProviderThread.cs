@@ -94,6 +94,7 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code
                                 objRedisClient.HSet("adplatform", Encoding.UTF8.GetBytes(objPlatform.PlatformProviderID), Encoding.UTF8.GetBytes(JsonSerializer.SerializeToString<AdPlatformProvider>(objAdPlatformProvider)));
                                 objView.AdPlatformProviderShow(string.Format("{0} to Redis > server {1}:{2} , key:{3} 字段：{4}", operType==1?"添加":"更新", ip, port, "adplatform", objPlatform.PlatformProviderID));
                             }
+                            objToRedisDal.DelAdPlatformProvider(Convert.ToInt32(objPlatform.PlatformProviderID), (ECommand)objPlatform.Command, true);
                             objView.AdPlatformProviderShow(string.Format("删除AdPlatformProvider表AdPlatformProviderID={0}......", objPlatform.PlatformProviderID));
                         }
 

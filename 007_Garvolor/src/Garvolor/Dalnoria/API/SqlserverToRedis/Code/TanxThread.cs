@@ -1,5 +1,4 @@
 using System;
-using Garvolor.Framework.GenericPool;
 using System.Net;
 using System.IO;
 using ProtoBuf;
