@@ -87,10 +87,13 @@ namespace Garvolor.Tests
             }
         }
 
-        /// <summary>A SqlClient connection string to one catalog of the SQL Server stand-in.</summary>
+        /// <summary>
+        /// A SqlClient connection string to one catalog of the SQL Server stand-in. It joins no ambient transaction:
+        /// Mono's System.Transactions throws when a TransactionScope around an enlisted SqlConnection ends.
+        /// </summary>
         public static string SqlConn(string catalog)
         {
-            return "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=" + catalog + ";User ID=sa;Password=sa;Pooling=false";
+            return "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=" + catalog + ";User ID=sa;Password=sa;Pooling=false;Enlist=false";
         }
 
         /// <summary>Writes an appSetting into this test run's config file and makes ConfigurationManager read it anew.</summary>
@@ -115,11 +118,16 @@ namespace Garvolor.Tests
             ForgetCachedConfig();
         }
 
-        /// <summary>Mono's ConfigurationManager takes RefreshSection only once: drop its cached configuration so the next read loads the file.</summary>
-        static void ForgetCachedConfig()
+        /// <summary>
+        /// Mono's ConfigurationManager takes RefreshSection only once, and Mono's System.Web puts its own configuration
+        /// system in place when an HttpContext is first made: put the program's configuration system back, without its
+        /// cached file, so the next read loads the file.
+        /// </summary>
+        public static void ForgetCachedConfig()
         {
-            var system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
-            system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
+            var field = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            var client = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
+            if (field != null && client != null) field.SetValue(null, Activator.CreateInstance(client, true));
         }
 
         static int FreePort()

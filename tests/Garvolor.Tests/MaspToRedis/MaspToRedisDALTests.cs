@@ -11,9 +11,7 @@ namespace Garvolor.Tests.MaspToRedis
     /// <summary>Jobs of MaspToRedisDAL against the SQL Server stand-in (catalog MaspToRedis).</summary>
     public class MaspToRedisDALTests
     {
-        // Mono's System.Transactions throws after a TransactionScope commit of an enlisted SqlConnection
-        // (mono/mono#16440), so the DAL's TransactionScope jobs run with Enlist=false under Mono.
-        static readonly string Conn = TestServers.SqlConn("MaspToRedis") + ";Enlist=false";
+        static readonly string Conn = TestServers.SqlConn("MaspToRedis");
 
         static MaspToRedisDAL Dal()
         {

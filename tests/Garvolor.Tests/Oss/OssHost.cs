@@ -15,13 +15,11 @@ namespace Garvolor.Tests.Oss
     /// </summary>
     static class OssHost
     {
-        /// <summary>The site's connection string. The business classes keep to their own transactions, so the
-        /// connection joins no ambient one (the stand-in has no distributed transactions).</summary>
-        static string Conn { get { return TestServers.SqlConn("MASPBiz") + ";Enlist=false"; } }
+        static string Conn { get { return TestServers.SqlConn("MASPBiz"); } }
 
         public static void Init()
         {
-            KeepProgramConfig();
+            TestServers.ForgetCachedConfig();
             var cs = ConfigurationManager.ConnectionStrings["MASPBiz"];
             if (cs == null || cs.ConnectionString != Conn) TestServers.SetConnectionString("MASPBiz", Conn);
         }
@@ -31,25 +29,12 @@ namespace Garvolor.Tests.Oss
         {
             Init();
             var context = new HttpContext(new Worker(clientIP));
-            KeepProgramConfig();
+            TestServers.ForgetCachedConfig();
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer(Guid.NewGuid().ToString("N"),
                 new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = context;
             if (user != null) LogOnUtilities.SetUserSession(user);
             return context;
-        }
-
-        /// <summary>
-        /// Mono's System.Web puts its web configuration system in place the first time an HttpContext is made, even
-        /// outside a hosted web application, where it then fails to map the request's path; the .NET Framework
-        /// goes on reading the program's own config there. Put the program's config system back.
-        /// </summary>
-        static void KeepProgramConfig()
-        {
-            var field = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
-            var client = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
-            if (field != null && client != null && !client.IsInstanceOfType(field.GetValue(null)))
-                field.SetValue(null, Activator.CreateInstance(client, true));
         }
 
         public static UserSessionInfo User(long id, string account)

@@ -14,7 +14,7 @@ namespace Garvolor.Tests.Program
         public static readonly string LogDir = Path.Combine(Path.GetTempPath(), "garvolor-log-" + Guid.NewGuid().ToString("N"));
 
         /// <summary>Not enlisted: a TransactionScope another test left broken on this thread (Mono) must not reach these connections.</summary>
-        public static string MaspToRedisConn { get { return TestServers.SqlConn("MaspToRedis") + ";Enlist=false"; } }
+        public static string MaspToRedisConn { get { return TestServers.SqlConn("MaspToRedis"); } }
 
         public static string Api3Url { get { return "http://127.0.0.1:" + TestServers.AdApiPort + "/api3/"; } }
         public static string ApiUrl { get { return "http://127.0.0.1:" + TestServers.AdApiPort + "/api/"; } }
@@ -42,10 +42,7 @@ namespace Garvolor.Tests.Program
             }
             cfg.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
-            // Mono's ConfigurationManager keeps the file as it first read it (RefreshSection does not re-read): drop that copy
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            FieldInfo cached = system.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (cached != null) cached.SetValue(system, null);
+            TestServers.ForgetCachedConfig();
         }
 
         /// <summary>A private field of a form (its controls, its threads).</summary>
