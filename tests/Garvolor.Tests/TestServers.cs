@@ -130,7 +130,7 @@ namespace Garvolor.Tests
             if (field != null && client != null) field.SetValue(null, Activator.CreateInstance(client, true));
         }
 
-        static int FreePort()
+        public static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();

@@ -37,21 +37,21 @@ namespace Garvolor.Tests.Model
     }
 
     /// <summary>WCF context propagation (issue 8): ApplicationContext.Current travels from client into the service call, and back when bidirectional.</summary>
-    public class ContextPropagationTests
+    public class ContextPropagationTests : IDisposable
     {
-        static int FreePort()
+        /// <summary>Mono's WCF leaves the in-process service call's transaction (at times its completed scope) as the test
+        /// thread's ambient one: clear it so that later tests' TransactionScopes on this thread don't nest in it.</summary>
+        public void Dispose()
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
+            typeof(System.Transactions.Transaction).GetProperty("CurrentInternal", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(null, null);
         }
+
 
         /// <summary>Hosts the service on 127.0.0.1, calls op through a client carrying the behavior, and returns the answer.</summary>
         static string Call(IEndpointBehavior hostBehavior, bool clientBidirectional, Func<IContextEcho, string> op)
         {
-            string url = "http://127.0.0.1:" + FreePort() + "/ContextEcho";
+            string url = "http://127.0.0.1:" + TestServers.FreePort() + "/ContextEcho";
             var host = new ServiceHost(typeof(ContextEchoService), new Uri(url));
             ServiceEndpoint endpoint = host.AddServiceEndpoint(typeof(IContextEcho), new BasicHttpBinding(), "");
             if (hostBehavior != null) endpoint.Behaviors.Add(hostBehavior);
