@@ -96,6 +96,13 @@ namespace Garvolor.Tests
             return "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=" + catalog + ";User ID=sa;Password=sa;Pooling=false;Enlist=false";
         }
 
+        /// <summary>Points the connection string MASPBiz at the stand-in, again whenever the config read anew lacks it.</summary>
+        public static void UseMASPBiz()
+        {
+            var cs = ConfigurationManager.ConnectionStrings["MASPBiz"];
+            if (cs == null || cs.ConnectionString != SqlConn("MASPBiz")) SetConnectionString("MASPBiz", SqlConn("MASPBiz"));
+        }
+
         /// <summary>Writes an appSetting into this test run's config file and makes ConfigurationManager read it anew.</summary>
         public static void SetAppSetting(string key, string value)
         {

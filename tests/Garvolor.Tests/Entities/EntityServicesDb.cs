@@ -10,9 +10,7 @@ namespace Garvolor.Tests.Entities
         /// <summary>Sets the connection string, again whenever the config read anew lacks it (other test runs share the config file).</summary>
         public static void Init()
         {
-            var cs = ConfigurationManager.ConnectionStrings["MASPBiz"];
-            if (cs == null || cs.ConnectionString != TestServers.SqlConn("MASPBiz"))
-                TestServers.SetConnectionString("MASPBiz", TestServers.SqlConn("MASPBiz"));
+            TestServers.UseMASPBiz();
         }
 
         /// <summary>A short value unique to one test, for names the shared database must not mix up.</summary>

@@ -11,9 +11,7 @@ namespace Garvolor.Tests.Entities
         /// <summary>Sets the connection string, again whenever the config read anew lacks it (other tests write the same config file).</summary>
         public static void Use()
         {
-            var cs = ConfigurationManager.ConnectionStrings["MASPBiz"];
-            if (cs == null || cs.ConnectionString != TestServers.SqlConn("MASPBiz"))
-                TestServers.SetConnectionString("MASPBiz", TestServers.SqlConn("MASPBiz"));
+            TestServers.UseMASPBiz();
         }
 
         public static void Exec(string sql, params object[] values)

@@ -20,8 +20,7 @@ namespace Garvolor.Tests.Oss
         public static void Init()
         {
             TestServers.ForgetCachedConfig();
-            var cs = ConfigurationManager.ConnectionStrings["MASPBiz"];
-            if (cs == null || cs.ConnectionString != Conn) TestServers.SetConnectionString("MASPBiz", Conn);
+            TestServers.UseMASPBiz();
         }
 
         /// <summary>Makes HttpContext.Current a request from clientIP with a new session, signed in as user if given.</summary>
