@@ -11,8 +11,6 @@ namespace Garvolor.Dalnoria.API.Model
 {
     public class ContextAttachingMessageInspector : IClientMessageInspector
     {
-        public ContextAttachingMessageInspector() : this(false) { }
-
         public ContextAttachingMessageInspector(bool isBidirectional)
         {
             this.IsBidirectional = isBidirectional;

@@ -12,8 +12,6 @@ namespace Garvolor.Dalnoria.API.Model
 {
     public class ContextReceivalCallContextInitializer : ICallContextInitializer
     {
-        public ContextReceivalCallContextInitializer() : this(false) { }
-
         public ContextReceivalCallContextInitializer(bool isBidirectional)
         {
             this.IsBidirectional = isBidirectional;
