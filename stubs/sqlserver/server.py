@@ -31,13 +31,10 @@
 # * Errors go back as ERROR tokens (the client raises SqlException with the message).
 # * Transactions: SqlTransaction (TM begin/commit/rollback) and T-SQL BEGIN TRAN/
 #   COMMIT/ROLLBACK run as SQLite transactions of the session (BEGIN IMMEDIATE).
-#   A TransactionScope enlists its first connection the same way (delegated
-#   transaction); a second physical connection in one scope would need DTC
-#   promotion and gets an error. Note (client side, not this server): Mono 6.8's
-#   System.Transactions throws ObjectDisposedException/TransactionAbortedException
-#   at the end of every TransactionScope holding an enlisted SqlConnection
-#   (mono/mono#16440), after the commit or rollback has reached the server;
-#   connection strings used inside TransactionScope under Mono need Enlist=false.
+#   A connection that SqlClient enlists in a TransactionScope gets the same
+#   (delegated transaction); a second physical connection in one scope would
+#   need DTC promotion and gets an error. (The project's SqlHelper does not
+#   enlist: it runs a scope's calls on one connection in a SqlTransaction.)
 
 import argparse
 import datetime

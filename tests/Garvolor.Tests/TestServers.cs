@@ -87,13 +87,10 @@ namespace Garvolor.Tests
             }
         }
 
-        /// <summary>
-        /// A SqlClient connection string to one catalog of the SQL Server stand-in. It joins no ambient transaction:
-        /// Mono's System.Transactions throws when a TransactionScope around an enlisted SqlConnection ends.
-        /// </summary>
+        /// <summary>A SqlClient connection string to one catalog of the SQL Server stand-in.</summary>
         public static string SqlConn(string catalog)
         {
-            return "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=" + catalog + ";User ID=sa;Password=sa;Pooling=false;Enlist=false";
+            return "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=" + catalog + ";User ID=sa;Password=sa;Pooling=false";
         }
 
         /// <summary>Points the connection string MASPBiz at the stand-in, again whenever the config read anew lacks it.</summary>

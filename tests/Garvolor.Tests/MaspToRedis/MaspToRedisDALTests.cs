@@ -286,6 +286,23 @@ namespace Garvolor.Tests.MaspToRedis
         }
 
         [Fact]
+        public void IpArea_AddLeavesNoRowWhenItsEditHistoryFails()
+        {
+            var dal = Dal();
+            Scalar("ALTER TABLE IpEditHistory RENAME TO IpEditHistory_off");
+            try
+            {
+                var ex = Assert.Throws<Exception>(() => dal.AddIP(Ip(7100, 7200, "回滚市", "")));
+                Assert.StartsWith("添加IP编辑记录失败", ex.Message);
+            }
+            finally
+            {
+                Scalar("ALTER TABLE IpEditHistory_off RENAME TO IpEditHistory");
+            }
+            Assert.Empty(dal.GetIPList("回滚市"));
+        }
+
+        [Fact]
         public void SdkVersion_AddReplacesListsAndDeletesWithBackup()
         {
             var dal = Dal();

@@ -13,7 +13,7 @@ namespace Garvolor.Tests.Program
     {
         public static readonly string LogDir = Path.Combine(Path.GetTempPath(), "garvolor-log-" + Guid.NewGuid().ToString("N"));
 
-        /// <summary>Not enlisted: a TransactionScope another test left broken on this thread (Mono) must not reach these connections.</summary>
+        /// <summary>The MaspToRedis catalog of the SQL Server stand-in.</summary>
         public static string MaspToRedisConn { get { return TestServers.SqlConn("MaspToRedis"); } }
 
         public static string Api3Url { get { return "http://127.0.0.1:" + TestServers.AdApiPort + "/api3/"; } }
