@@ -37,15 +37,10 @@ namespace XCode
             public static IEntityOperate Factory { get { return new EntityOperate<TEntity>(); } }
 
             /// <summary>Runs a query on the entity's connection.</summary>
-            public static DataSet Query(String sql) { return DbSession.Query(ConnName, sql, null); }
+            public static DataSet Query(String sql) { return DBO.Select(sql); }
 
             /// <summary>Runs a statement on the entity's connection; affected rows.</summary>
-            public static Int32 Execute(String sql)
-            {
-                var n = DbSession.Execute(ConnName, sql, null);
-                DbSession.Changed(ConnName);
-                return n;
-            }
+            public static Int32 Execute(String sql) { return DBO.Execute(sql); }
 
             /// <summary>Begins (or nests into) the transaction of the entity's connection name, shared by all its entities.</summary>
             public static Int32 BeginTrans() { return DbSession.BeginTrans(ConnName); }

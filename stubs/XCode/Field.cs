@@ -11,39 +11,29 @@ namespace XCode.Configuration
     /// <summary>One column of an entity's table. Converts to (and prints as) its column name.</summary>
     public class Field
     {
-        internal Field(TableItem table, PropertyInfo property, BindColumnAttribute column, DataObjectFieldAttribute dataField)
+        internal Field(PropertyInfo property, BindColumnAttribute column, DataObjectFieldAttribute dataField)
         {
-            Table = table;
-            Property = property;
             Name = property.Name;
             ColumnName = String.IsNullOrEmpty(column.Name) ? property.Name : column.Name;
-            Description = column.Description;
             DefaultValue = column.DefaultValue;
-            RawType = column.RawType;
             Type = property.PropertyType;
             if (dataField != null)
             {
                 PrimaryKey = dataField.PrimaryKey;
                 IsIdentity = dataField.IsIdentity;
                 IsNullable = dataField.IsNullable;
-                Length = dataField.Length;
             }
             else IsNullable = true;
         }
 
-        public TableItem Table { get; private set; }
-        public PropertyInfo Property { get; private set; }
         /// <summary>Property name (the name the entity's indexer takes).</summary>
         public String Name { get; private set; }
         public String ColumnName { get; private set; }
-        public String Description { get; private set; }
         public String DefaultValue { get; private set; }
-        public String RawType { get; private set; }
         public Type Type { get; private set; }
         public Boolean PrimaryKey { get; private set; }
         public Boolean IsIdentity { get; private set; }
         public Boolean IsNullable { get; private set; }
-        public Int32 Length { get; private set; }
 
         public override String ToString() { return ColumnName; }
 
@@ -67,12 +57,9 @@ namespace XCode.Configuration
 
         TableItem(Type entityType)
         {
-            EntityType = entityType;
             var bt = (BindTableAttribute)entityType.GetCustomAttributes(typeof(BindTableAttribute), true).FirstOrDefault();
             TableName = bt != null && !String.IsNullOrEmpty(bt.Name) ? bt.Name : entityType.Name;
             ConnName = bt != null && !String.IsNullOrEmpty(bt.ConnName) ? bt.ConnName : entityType.Name;
-            Description = bt != null ? bt.Description : null;
-            IsView = bt != null && bt.IsView;
 
             var list = new List<KeyValuePair<Int32, Field>>();
             foreach (var pi in entityType.GetProperties(BindingFlags.Public | BindingFlags.Instance))
@@ -81,18 +68,15 @@ namespace XCode.Configuration
                 if (bc == null) continue;
                 if (pi.GetIndexParameters().Length > 0) continue;
                 var df = (DataObjectFieldAttribute)pi.GetCustomAttributes(typeof(DataObjectFieldAttribute), true).FirstOrDefault();
-                list.Add(new KeyValuePair<Int32, Field>(bc.Order, new Field(this, pi, bc, df)));
+                list.Add(new KeyValuePair<Int32, Field>(bc.Order, new Field(pi, bc, df)));
             }
             Fields = list.OrderBy(e => e.Key).Select(e => e.Value).ToArray();
             Identity = Fields.FirstOrDefault(f => f.IsIdentity);
             PrimaryKeys = Fields.Where(f => f.PrimaryKey).ToArray();
         }
 
-        public Type EntityType { get; private set; }
         public String TableName { get; private set; }
         public String ConnName { get; private set; }
-        public String Description { get; private set; }
-        public Boolean IsView { get; private set; }
         public Field[] Fields { get; private set; }
         public Field Identity { get; private set; }
         public Field[] PrimaryKeys { get; private set; }
