@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -139,15 +140,30 @@ namespace Garvolor.Tests.Program
         }
 
         [Fact]
-        public void SqlServerDown_ErrorIsListedAndLogged()
+        public void SqlServerSavedInTheDialog_IsUsedByTheNextStart_ItsErrorIsLoggedUnderTheProgramsFolder()
         {
-            Ui.Configure("AdSDKIsRun", "1", "MaspToRedisConnStr", "Data Source=127.0.0.1,1;Initial Catalog=MaspToRedis;User ID=sa;Password=sa;Pooling=false;Connect Timeout=2");
+            // the shipped config's log settings; the program's folder is this test run's
+            var shipped = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap
+            {
+                ExeConfigFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlserverToRedis.exe.config")
+            }, ConfigurationUserLevel.None).AppSettings.Settings["LogFilePath"];
+            Ui.Configure("AdSDKIsRun", "1", "LogFilePath", shipped == null ? null : shipped.Value);
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, shipped == null ? "" : shipped.Value,
+                "ErrorLog", "AdPlatformProvider", DateTime.Now.ToString("yyyyMMdd") + ".txt");
+            if (File.Exists(log)) File.Delete(log);
+            Assert.Equal(Ui.MaspToRedisConn, ConfigurationManager.AppSettings["MaspToRedisConnStr"]);   // read before the dialog
+            using (var dialog = new ConfigFrm())
+            {
+                dialog.Show();
+                Ui.F<TextBox>(dialog, "txtMaspToRedisConnStr").Text = "Data Source=127.0.0.1,1;Initial Catalog=MaspToRedis;User ID=sa;Password=sa;Pooling=false;Connect Timeout=2";
+                Ui.F<Button>(dialog, "btnOK").PerformClick();
+            }
             WithMonitor(frm =>
             {
                 Button(frm, "btnStart").PerformClick();
-                Ui.WaitFor(() => Ui.F<ListBox>(frm, "lbAdPlatformProviderShowError").Items.Count > 0, "an error");
+                Ui.WaitFor(() => Ui.F<ListBox>(frm, "lbAdPlatformProviderShowError").Items.Count > 0, "an error from the server saved in the dialog", 10);
             });
-            string log = Path.Combine(Ui.LogDir, "ErrorLog", "AdPlatformProvider", DateTime.Now.ToString("yyyyMMdd") + ".txt");
+            Assert.True(File.Exists(log), log);
             Assert.Contains("获取查询广告平台商信息失败", File.ReadAllText(log));
         }
 

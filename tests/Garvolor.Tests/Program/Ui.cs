@@ -19,7 +19,7 @@ namespace Garvolor.Tests.Program
         public static string Api3Url { get { return "http://127.0.0.1:" + TestServers.AdApiPort + "/api3/"; } }
         public static string ApiUrl { get { return "http://127.0.0.1:" + TestServers.AdApiPort + "/api/"; } }
 
-        /// <summary>Points the program's settings at the test servers, every monitor thread off, then applies the overrides (key, value, ...).</summary>
+        /// <summary>Points the program's settings at the test servers, every monitor thread off, then applies the overrides (key, value, ...; a null value removes the key).</summary>
         public static void Configure(params string[] overrides)
         {
             string redis = "127.0.0.1:" + TestServers.RedisPort;
@@ -38,7 +38,7 @@ namespace Garvolor.Tests.Program
             foreach (var kv in settings)
             {
                 cfg.AppSettings.Settings.Remove(kv.Key);
-                cfg.AppSettings.Settings.Add(kv.Key, kv.Value);
+                if (kv.Value != null) cfg.AppSettings.Settings.Add(kv.Key, kv.Value);
             }
             cfg.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");

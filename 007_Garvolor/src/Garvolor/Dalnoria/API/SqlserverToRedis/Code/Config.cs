@@ -1,10 +1,11 @@
 using System.Configuration;
+using System.Reflection;
 
 namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code
 {
     /// <summary>
     /// 程序配置：读取本程序 .exe.config 的 appSettings 与连接字符串，并可写回。
-    /// 每次都从配置文件读取，写回的值下次读取即可见（Mono 的 ConfigurationManager 只保留首次读到的值，RefreshSection 不重读）。
+    /// 每次都从配置文件读取；写回后 ConfigurationManager 的下次读取也重新载入文件（见 RefreshSection）。
     /// </summary>
     public static class Config
     {
@@ -45,7 +46,7 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code
             objConfig.AppSettings.Settings.Remove(sKey);
             objConfig.AppSettings.Settings.Add(sKey, sValue);
             objConfig.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
+            RefreshSection("appSettings");
         }
 
         /// <summary>
@@ -64,7 +65,20 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code
                 objSetting.ConnectionString = sValue;
             }
             objConfig.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("connectionStrings");
+            RefreshSection("connectionStrings");
+        }
+
+        /// <summary>
+        /// 让 ConfigurationManager 下次读取时重新载入配置文件。Mono 的 RefreshSection 不重读文件，其配置系统缓存着
+        /// 首次打开的 Configuration（字段 cfg），将其清空；.NET Framework 没有该字段，RefreshSection 即已生效。
+        /// </summary>
+        private static void RefreshSection(string sSection)
+        {
+            ConfigurationManager.RefreshSection(sSection);
+            FieldInfo objSystemField = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            object objSystem = objSystemField == null ? null : objSystemField.GetValue(null);
+            FieldInfo objCfgField = objSystem == null ? null : objSystem.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (objCfgField != null) objCfgField.SetValue(objSystem, null);
         }
 
         private static Configuration OpenConfig()
