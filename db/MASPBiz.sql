@@ -35,7 +35,8 @@ CREATE TABLE [ADCreative] (
   [ModifiedBy] bigint,
   [ModifiedByName] nvarchar(150),
   [AdSpaceType] int,
-  [SalesModeID] int
+  [SalesModeID] int,
+  [AuditStatus] int
 );
 CREATE TABLE [ADCreativeClickEffectDetail] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -61,7 +62,7 @@ CREATE TABLE [ADCreativeStatistics] (
   [RequestNum] bigint DEFAULT 0,
   [ShowNum] bigint DEFAULT 0,
   [ClickNum] bigint DEFAULT 0,
-  [CostAmount] decimal DEFAULT 0
+  [CostAmount] decimal(18,2) DEFAULT 0
 );
 CREATE TABLE [ADCreativeTypeDetail] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -84,15 +85,15 @@ CREATE TABLE [ADDataTrend] (
   [CumulativeAudience] bigint DEFAULT 0,
   [TodayShowNum] bigint DEFAULT 0,
   [TodayClickNum] bigint DEFAULT 0,
-  [TodayShowCostAmount] decimal DEFAULT 0,
-  [TodayClickCostAmount] decimal DEFAULT 0,
-  [TodayCostAmount] decimal DEFAULT 0,
+  [TodayShowCostAmount] decimal(18,2) DEFAULT 0,
+  [TodayClickCostAmount] decimal(18,2) DEFAULT 0,
+  [TodayCostAmount] decimal(18,2) DEFAULT 0,
   [YesterdayShowNum] bigint DEFAULT 0,
   [YesterdayClickNum] bigint DEFAULT 0,
-  [YesterdayShowCostAmount] decimal DEFAULT 0,
-  [YesterdayClickCostAmount] decimal DEFAULT 0,
-  [YesterdayCostAmount] decimal DEFAULT 0,
-  [CumulativeCostAmount] decimal DEFAULT 0
+  [YesterdayShowCostAmount] decimal(18,2) DEFAULT 0,
+  [YesterdayClickCostAmount] decimal(18,2) DEFAULT 0,
+  [YesterdayCostAmount] decimal(18,2) DEFAULT 0,
+  [CumulativeCostAmount] decimal(18,2) DEFAULT 0
 );
 CREATE TABLE [ADDelineationArea] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -122,8 +123,8 @@ CREATE TABLE [ADOrder] (
   [OrderDate] datetime,
   [PutInType] int,
   [CreativeNum] int DEFAULT 0,
-  [OrderTotalAmount] decimal DEFAULT 0,
-  [OrderPaymentAmount] decimal DEFAULT 0,
+  [OrderTotalAmount] decimal(18,2) DEFAULT 0,
+  [OrderPaymentAmount] decimal(18,2) DEFAULT 0,
   [OrderStatus] int DEFAULT 0,
   [AuditReason] nvarchar(300),
   [ReviewersID] bigint,
@@ -154,8 +155,8 @@ CREATE TABLE [ADOrderCreative] (
   [IsDailyBudget] bit DEFAULT 0,
   [DailyBudget] int,
   [PutInRuleType] int,
-  [StandardPrice] decimal DEFAULT 0,
-  [TotalPrice] decimal DEFAULT 0,
+  [StandardPrice] decimal(18,4) DEFAULT 0,
+  [TotalPrice] decimal(18,2) DEFAULT 0,
   [CreatedOn] datetime,
   [CreatedBy] bigint,
   [CreatedByName] nvarchar(150),
@@ -243,8 +244,8 @@ CREATE TABLE [ADOrderGoals] (
   [SexSectionType] int,
   [SexSectionGroupID] nvarchar(1000),
   [SexSectionGroupName] nvarchar(1000),
-  [ShowAmountPutInPrice] decimal DEFAULT 0,
-  [TrafficPutInPrice] decimal DEFAULT 0
+  [ShowAmountPutInPrice] decimal(18,4) DEFAULT 0,
+  [TrafficPutInPrice] decimal(18,4) DEFAULT 0
 );
 CREATE TABLE [ADOrderPaymentDetails] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -260,8 +261,8 @@ CREATE TABLE [ADOrderPaymentDetails] (
   [InvalidClickNum] bigint DEFAULT 0,
   [ChargeShowNum] bigint DEFAULT 0,
   [ChargeClickNum] bigint DEFAULT 0,
-  [CostAmount] decimal DEFAULT 0,
-  [PaymentAmount] decimal DEFAULT 0,
+  [CostAmount] decimal(18,2) DEFAULT 0,
+  [PaymentAmount] decimal(18,2) DEFAULT 0,
   [IsPutinFinished] bit DEFAULT 0
 );
 CREATE TABLE [ADOrderSpecificArea] (
@@ -322,8 +323,8 @@ CREATE TABLE [ADPlatformProvider] (
 CREATE TABLE [ADPlatformProviderContractPrice] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [ADPlatformProviderID] bigint,
-  [ShowPutInPrice] decimal,
-  [ClickPutInPrice] decimal,
+  [ShowPutInPrice] decimal(18,4),
+  [ClickPutInPrice] decimal(18,4),
   [IsEffective] bit,
   [DeletionStateCode] bit,
   [CreatedOn] datetime,
@@ -336,7 +337,7 @@ CREATE TABLE [ADPlatformProviderContractPrice] (
 CREATE TABLE [ADPlatformProviderDetail] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [ADPlatformProviderID] bigint,
-  [CumulativeRevenue] decimal DEFAULT 0,
+  [CumulativeRevenue] decimal(18,2) DEFAULT 0,
   [SDKNum] int DEFAULT 0,
   [SDKUploadNum] int DEFAULT 0,
   [SDKAuditedNum] int DEFAULT 0,
@@ -378,7 +379,7 @@ CREATE TABLE [ADPPDataOverview] (
   [RequestNum] bigint,
   [ShowNum] bigint,
   [ClickNum] bigint,
-  [CumulativeRevenue] decimal
+  [CumulativeRevenue] decimal(18,5)
 );
 CREATE TABLE [ADPPReceivable] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -387,7 +388,7 @@ CREATE TABLE [ADPPReceivable] (
   [PlatformName] nvarchar(100),
   [TransactionNumber] nvarchar(100),
   [PlayMoneyDate] datetime,
-  [PlayMoneyAmount] decimal,
+  [PlayMoneyAmount] decimal(18,2),
   [DeletionStateCode] bit,
   [CreatedOn] datetime,
   [CreatedBy] bigint,
@@ -432,9 +433,9 @@ CREATE TABLE [ADPPSDKAPPStatistics] (
   [RequestNum] bigint,
   [ShowNum] bigint,
   [ClickNum] bigint,
-  [ClickRate] decimal,
-  [FillRate] decimal,
-  [AdvertisingRevenue] decimal
+  [ClickRate] decimal(6,2),
+  [FillRate] decimal(6,2),
+  [AdvertisingRevenue] decimal(18,5)
 );
 CREATE TABLE [ADPPSDKCreativeManner] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -450,7 +451,7 @@ CREATE TABLE [ADPPSDKDataAnalysis] (
   [ADShowTotal] bigint,
   [ADClickTotal] bigint,
   [MobileTerminalTotal] bigint,
-  [IncomeTotalAmount] decimal
+  [IncomeTotalAmount] decimal(18,5)
 );
 CREATE TABLE [ADPPSDKHourStatistics] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -462,9 +463,9 @@ CREATE TABLE [ADPPSDKHourStatistics] (
   [ShowNum] bigint,
   [ClickNum] bigint,
   [ADNum] bigint,
-  [ShowIncome] decimal,
-  [ClickIncome] decimal,
-  [DayIncome] decimal
+  [ShowIncome] decimal(18,5),
+  [ClickIncome] decimal(18,5),
+  [DayIncome] decimal(18,5)
 );
 CREATE TABLE [ADPPSDKShowManner] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -480,9 +481,9 @@ CREATE TABLE [ADPPSDKStatistics] (
   [ShowNum] bigint,
   [ClickNum] bigint,
   [ADNum] bigint,
-  [ShowIncome] decimal,
-  [ClickIncome] decimal,
-  [DayIncome] decimal
+  [ShowIncome] decimal(18,5),
+  [ClickIncome] decimal(18,5),
+  [DayIncome] decimal(18,5)
 );
 CREATE TABLE [AdPPSdkVersionManage] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -510,8 +511,8 @@ CREATE TABLE [ADPPStatisticsOverView] (
   [ADShowNum] bigint,
   [ADClickNum] bigint,
   [ADTerminalNum] bigint,
-  [ShowInCome] decimal,
-  [ClickInCome] decimal
+  [ShowInCome] decimal(18,5),
+  [ClickInCome] decimal(18,5)
 );
 CREATE TABLE [ADRequestBodyAPI] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -521,7 +522,7 @@ CREATE TABLE [ADRequestBodyAPI] (
   [Height] int,
   [Refresh] int,
   [Pirce_type] int,
-  [Price] decimal,
+  [Price] decimal(18,4),
   [Adtype] int,
   [Clicktype] int,
   [Adbody] nvarchar(50),
@@ -580,24 +581,24 @@ CREATE TABLE [Advertisers] (
 CREATE TABLE [AdvertisersDeliveryPrice] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [PriceConfigurationItems] nvarchar(100),
-  [ShowAmountPutInPrice] decimal DEFAULT 0,
-  [TrafficPutInPrice] decimal DEFAULT 0,
-  [ShowPutInPlatFormPt] decimal DEFAULT 0,
-  [ShowSpecificGeographicPt] decimal DEFAULT 0,
-  [ShowDelineationGeographicPt] decimal DEFAULT 0,
-  [ShowPutInDatePt] decimal DEFAULT 0,
-  [ShowMobileNetWorkPt] decimal DEFAULT 0,
-  [ShowNetWorkPutInPt] decimal DEFAULT 0,
-  [ShowSexPutInPt] decimal DEFAULT 0,
-  [ShowAgeSectionPutInPt] decimal DEFAULT 0,
-  [TrafficPutInPlatFormPt] decimal DEFAULT 0,
-  [TrafficSpecificGeographicPt] decimal DEFAULT 0,
-  [TrafficDelineationGeographicPt] decimal DEFAULT 0,
-  [TrafficPutInDatePt] decimal DEFAULT 0,
-  [TrafficMobileNetWorkPt] decimal DEFAULT 0,
-  [TrafficNetWorkPutInPt] decimal DEFAULT 0,
-  [TrafficSexPutInPt] decimal DEFAULT 0,
-  [TrafficAgeSectionPutInPt] decimal DEFAULT 0,
+  [ShowAmountPutInPrice] decimal(18,4) DEFAULT 0,
+  [TrafficPutInPrice] decimal(18,4) DEFAULT 0,
+  [ShowPutInPlatFormPt] decimal(18,4) DEFAULT 0,
+  [ShowSpecificGeographicPt] decimal(18,4) DEFAULT 0,
+  [ShowDelineationGeographicPt] decimal(18,4) DEFAULT 0,
+  [ShowPutInDatePt] decimal(18,4) DEFAULT 0,
+  [ShowMobileNetWorkPt] decimal(18,4) DEFAULT 0,
+  [ShowNetWorkPutInPt] decimal(18,4) DEFAULT 0,
+  [ShowSexPutInPt] decimal(18,4) DEFAULT 0,
+  [ShowAgeSectionPutInPt] decimal(18,4) DEFAULT 0,
+  [TrafficPutInPlatFormPt] decimal(18,4) DEFAULT 0,
+  [TrafficSpecificGeographicPt] decimal(18,4) DEFAULT 0,
+  [TrafficDelineationGeographicPt] decimal(18,4) DEFAULT 0,
+  [TrafficPutInDatePt] decimal(18,4) DEFAULT 0,
+  [TrafficMobileNetWorkPt] decimal(18,4) DEFAULT 0,
+  [TrafficNetWorkPutInPt] decimal(18,4) DEFAULT 0,
+  [TrafficSexPutInPt] decimal(18,4) DEFAULT 0,
+  [TrafficAgeSectionPutInPt] decimal(18,4) DEFAULT 0,
   [IsDefault] bit DEFAULT 0,
   [StartTime] datetime,
   [EndTime] datetime,
@@ -614,9 +615,9 @@ CREATE TABLE [AdvertisersDeliveryPrice] (
 CREATE TABLE [AdvertisersDetailInfo] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [AdvertisersID] bigint,
-  [AccountBalance] decimal DEFAULT 0,
-  [AvailableBalance] decimal DEFAULT 0,
-  [FreezeBalance] decimal DEFAULT 0
+  [AccountBalance] decimal(18,2) DEFAULT 0,
+  [AvailableBalance] decimal(18,2) DEFAULT 0,
+  [FreezeBalance] decimal(18,2) DEFAULT 0
 );
 CREATE TABLE [AdvertisersRefillRecords] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -627,11 +628,11 @@ CREATE TABLE [AdvertisersRefillRecords] (
   [AdvertisersEmail] nvarchar(150),
   [ResponsibilityPersonal] nvarchar(50),
   [MobileOrTel] nvarchar(100),
-  [RechargeAmount] decimal,
-  [AccountBalanceBTransaction] decimal DEFAULT 0,
-  [AvailableBalanceBTransaction] decimal DEFAULT 0,
-  [AccountBalanceATransaction] decimal DEFAULT 0,
-  [AvailableBalanceATransaction] decimal DEFAULT 0,
+  [RechargeAmount] decimal(18,2),
+  [AccountBalanceBTransaction] decimal(18,2) DEFAULT 0,
+  [AvailableBalanceBTransaction] decimal(18,2) DEFAULT 0,
+  [AccountBalanceATransaction] decimal(18,2) DEFAULT 0,
+  [AvailableBalanceATransaction] decimal(18,2) DEFAULT 0,
   [ApplicantsID] bigint,
   [ApplicantsName] nvarchar(150),
   [ApplicantsTime] datetime,
@@ -651,11 +652,11 @@ CREATE TABLE [AdvertisesDetailDataHourReport] (
   [AdReportTime] nvarchar(15),
   [RequestNum] bigint DEFAULT 0,
   [ShowNum] bigint DEFAULT 0,
-  [ShowCost] decimal DEFAULT 0,
+  [ShowCost] decimal(18,4) DEFAULT 0,
   [ClickNum] bigint DEFAULT 0,
-  [ClickCost] decimal DEFAULT 0,
+  [ClickCost] decimal(18,4) DEFAULT 0,
   [IndependentAudienceNum] bigint DEFAULT 0,
-  [CostAmount] decimal DEFAULT 0
+  [CostAmount] decimal(18,2) DEFAULT 0
 );
 CREATE TABLE [AdvertisesDetailDataReport] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -665,11 +666,11 @@ CREATE TABLE [AdvertisesDetailDataReport] (
   [AdBroadcastDate] datetime,
   [RequestNum] bigint DEFAULT 0,
   [ShowNum] bigint DEFAULT 0,
-  [ShowCost] decimal DEFAULT 0,
+  [ShowCost] decimal(18,4) DEFAULT 0,
   [ClickNum] bigint DEFAULT 0,
-  [ClickCost] decimal DEFAULT 0,
+  [ClickCost] decimal(18,4) DEFAULT 0,
   [IndependentAudienceNum] bigint DEFAULT 0,
-  [CostAmount] decimal DEFAULT 0
+  [CostAmount] decimal(18,2) DEFAULT 0
 );
 CREATE TABLE [AdvertisingGoals] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -750,8 +751,8 @@ CREATE TABLE [AssAdPrice] (
   [SalesModeID] int,
   [SalesModeName] nvarchar(50),
   [AdSpaceType] int,
-  [ShowPrice] decimal DEFAULT 0.0,
-  [ClickPrice] decimal DEFAULT 0.0,
+  [ShowPrice] decimal(18,5) DEFAULT 0.0,
+  [ClickPrice] decimal(18,5) DEFAULT 0.0,
   [StartDate] datetime,
   [EndDate] datetime
 );
@@ -1100,7 +1101,7 @@ CREATE TABLE [MasAdPlatformPrice] (
   [AdSpaceTypeName] nvarchar(30),
   [PayMode] int,
   [PayModeName] nvarchar(20),
-  [AdPlatformPrice] decimal DEFAULT 0.0,
+  [AdPlatformPrice] decimal(18,5) DEFAULT 0.0,
   [StartDate] datetime,
   [EndDate] datetime,
   [CreatedOn] datetime,
@@ -1128,8 +1129,8 @@ CREATE TABLE [MasAreaStatistics] (
   [ClickNum] bigint DEFAULT 0,
   [PayMode] int,
   [PayModeName] nvarchar(20),
-  [AdPlatformPrice] decimal,
-  [Income] decimal DEFAULT 0.0
+  [AdPlatformPrice] decimal(18,5),
+  [Income] decimal(18,5) DEFAULT 0.0
 );
 CREATE TABLE [MasChargeFromAPI] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1164,8 +1165,8 @@ CREATE TABLE [MasChargeStatistics] (
   [Click] bigint DEFAULT 0,
   [PayMode] int,
   [PayModeName] nvarchar(20),
-  [AdPlatformPrice] decimal DEFAULT 0.0,
-  [TotalAmount] decimal DEFAULT 0.0
+  [AdPlatformPrice] decimal(18,5) DEFAULT 0.0,
+  [TotalAmount] decimal(18,5) DEFAULT 0.0
 );
 CREATE TABLE [MasIncomeDailyStatistics] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1183,8 +1184,8 @@ CREATE TABLE [MasIncomeDailyStatistics] (
   [ClickNum] bigint DEFAULT 0,
   [PayMode] int,
   [PayModeName] nvarchar(20),
-  [AdPlatformPrice] decimal,
-  [Income] decimal DEFAULT 0.0
+  [AdPlatformPrice] decimal(18,5),
+  [Income] decimal(18,5) DEFAULT 0.0
 );
 CREATE TABLE [MasIncomeHourStatistics] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1203,8 +1204,8 @@ CREATE TABLE [MasIncomeHourStatistics] (
   [ClickNum] bigint DEFAULT 0,
   [PayMode] int,
   [PayModeName] nvarchar(20),
-  [AdPlatformPrice] decimal,
-  [Income] decimal DEFAULT 0.0
+  [AdPlatformPrice] decimal(18,5),
+  [Income] decimal(18,5) DEFAULT 0.0
 );
 CREATE TABLE [MasIncomeMonthlyStatistics] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1215,7 +1216,7 @@ CREATE TABLE [MasIncomeMonthlyStatistics] (
   [RequestNum] bigint DEFAULT 0,
   [ShowNum] bigint DEFAULT 0,
   [ClickNum] bigint DEFAULT 0,
-  [Income] decimal DEFAULT 0.0
+  [Income] decimal(18,5) DEFAULT 0.0
 );
 CREATE TABLE [MASLoginLog] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1259,8 +1260,8 @@ CREATE TABLE [MasSdkDailyStatistics] (
   [ClickNum] bigint DEFAULT 0,
   [PayMode] int,
   [PayModeName] nvarchar(20),
-  [AdPlatformPrice] decimal,
-  [Income] decimal DEFAULT 0.0
+  [AdPlatformPrice] decimal(18,5),
+  [Income] decimal(18,5) DEFAULT 0.0
 );
 CREATE TABLE [MasSdkHourStatistics] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1280,8 +1281,8 @@ CREATE TABLE [MasSdkHourStatistics] (
   [ClickNum] bigint DEFAULT 0,
   [PayMode] int,
   [PayModeName] nvarchar(20),
-  [AdPlatformPrice] decimal,
-  [Income] decimal DEFAULT 0.0
+  [AdPlatformPrice] decimal(18,5),
+  [Income] decimal(18,5) DEFAULT 0.0
 );
 CREATE TABLE [MasSdkMonthlyStatistics] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1295,7 +1296,7 @@ CREATE TABLE [MasSdkMonthlyStatistics] (
   [RequestNum] bigint DEFAULT 0,
   [ShowNum] bigint DEFAULT 0,
   [ClickNum] bigint DEFAULT 0,
-  [Income] decimal DEFAULT 0.0
+  [Income] decimal(18,5) DEFAULT 0.0
 );
 CREATE TABLE [Module] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1669,7 +1670,7 @@ ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [WaitAuditCreativeNum] int DEFAUL
 ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [NotAuditCreativeNum] int DEFAULT 0;
 ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [StopCreativeNum] int DEFAULT 0;
 ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [DeleteCreativeNum] int DEFAULT 0;
-ALTER TABLE [AdvertisesDetailDataReport] ADD COLUMN [ClickRate] decimal DEFAULT 0;
+ALTER TABLE [AdvertisesDetailDataReport] ADD COLUMN [ClickRate] decimal(6,2) DEFAULT 0;
 ALTER TABLE [AudienceAreaAnalysis] ADD COLUMN [DistributNumCPM] bigint DEFAULT 0;
 ALTER TABLE [AudienceAreaAnalysis] ADD COLUMN [DistributNumCPC] bigint DEFAULT 0;
 GO

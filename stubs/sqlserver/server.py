@@ -19,10 +19,11 @@
 #   WHILE, RETURN, EXEC, plain statements - see tsql.py) runs on
 #   `EXEC name arg, @p = arg ...` and on RPC calls by name
 #   (CommandType.StoredProcedure). Every other batch is SQLite SQL, run as it is
-#   (CREATE TABLE with SQLite types, INSERT of data-dictionary rows, ...).
+#   (CREATE TABLE with SQLite types, INSERT of data-dictionary rows, ...); its
+#   datetime columns compare in datetime order (collation tsql_datetime, tsql.py).
 #   Declared column types drive the TDS result types: int/smallint/tinyint ->
 #   INT, bigint and INTEGER (identity) -> BIGINT, bit -> BIT, datetime/date -> DATETIME,
-#   decimal/numeric/money -> DECIMAL, float/real -> FLOAT, anything else by value
+#   decimal/numeric/money -> DECIMAL (with the declared scale), float/real -> FLOAT, anything else by value
 #   (integer -> BIGINT, real -> FLOAT, text -> NVARCHAR, blob -> VARBINARY).
 # * Requests: SQL batches, RPC (sp_executesql with typed parameters,
 #   stored procedures by name), transaction-manager
@@ -470,8 +471,12 @@ def encode_result(columns, rows, decltypes=None):
     for ci in range(ncol):
         vals = [row[ci] for row in rows]
         k = pick_column_type(vals)
-        if not rows and decltypes and ci < len(decltypes):
-            k = DECL_KINDS.get((decltypes[ci] or '').split('(')[0].strip().lower(), k)
+        decl = (decltypes[ci] or '') if decltypes and ci < len(decltypes) else ''
+        dk = DECL_KINDS.get(decl.split('(')[0].strip().lower())
+        if not rows and dk:
+            k = dk
+        elif dk == 'decimal' and k in ('int4', 'int8', 'decimal', 'float'):
+            k = 'decimal'     # a decimal column or CAST/CONVERT to decimal: its declared scale, as SQL Server gives it
         extra = {}
         m = struct.pack('<IH', 0, 0x0001 | 0x0008)   # usertype, flags: nullable, updateable-unknown
         if k == 'int4':
@@ -485,7 +490,7 @@ def encode_result(columns, rows, decltypes=None):
         elif k == 'datetime':
             m += bytes([0x6F, 8])
         elif k == 'decimal':
-            extra['scale'] = dec_scale(vals)
+            extra['scale'] = tsql.decimal_scale(decl) if dk == 'decimal' else dec_scale(vals)
             m += bytes([0x6A, 17, 38, extra['scale']])
         elif k == 'binary':
             big = any(v is not None and len(v) > 8000 for v in vals)
@@ -619,7 +624,7 @@ class Catalogs(object):
                     db.execute('INSERT OR REPLACE INTO __procedures (name, text) VALUES (?, ?)', (name, batch))
                 elif batch.strip():
                     try:
-                        db.executescript(batch)
+                        db.executescript(tsql.datetime_columns(batch))
                     except sqlite3.Error as e:
                         db.close()
                         os.remove(tmp)

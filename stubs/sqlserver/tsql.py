@@ -25,7 +25,10 @@
 # To support more T-SQL, add a function to REWRITES (plain statements) or a
 # branch to Parser.statement()/Runner.execute() (control flow).
 #
-# Datetimes are stored as ISO text 'YYYY-MM-DD HH:MM:SS.fff'.
+# Datetimes are stored as ISO text 'YYYY-MM-DD HH:MM:SS.fff'. The schema's datetime columns get the collation
+# tsql_datetime (datetime_columns()), so they compare and sort in datetime order however a value or literal is
+# written. Decimals: CAST/CONVERT rounds to the type's scale, and a result column that is a decimal table column
+# or a CAST/CONVERT to decimal keeps its declared scale (Runner._decltypes).
 
 import datetime
 import decimal
@@ -774,13 +777,47 @@ def f_convert(typ, value, style):
         return int(float(value))
     if base == 'bit':
         return 1 if (value not in (0, '0', 'false', 'False', '') and value) else 0
-    if base in ('decimal', 'numeric', 'money', 'float', 'real'):
-        v = float(value)
-        m = re.search(r'\(\s*\d+\s*,\s*(\d+)\s*\)', typ)
-        if m:
-            v = round(v, int(m.group(1)))
-        return v
+    if base in ('float', 'real'):
+        return float(value)
+    if base in ('decimal', 'numeric', 'money'):
+        # rounded half up to the type's scale (decimal(p,s); plain decimal: 0; money: 4) in decimal arithmetic;
+        # the result column keeps that scale (Runner._decltypes)
+        d = decimal.Decimal(str(value)).quantize(decimal.Decimal(1).scaleb(-decimal_scale(typ)), decimal.ROUND_HALF_UP)
+        return int(d) if d == d.to_integral_value() else float(d)
     return value
+
+
+def decimal_scale(typ):
+    """Scale of a declared decimal/numeric/money type: decimal(p,s) -> s, money -> 4, decimal / decimal(p) -> 0."""
+    m = re.search(r'\(\s*\d+\s*,\s*(\d+)\s*\)', typ or '')
+    return int(m.group(1)) if m else (4 if (typ or '').strip().lower().startswith('money') else 0)
+
+
+_DT_CANON = re.compile(r'^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d{3}$')
+
+
+def collate_datetime(a, b):
+    """Collation of the datetime columns: compares in datetime order whatever way a value or literal is written
+    ('2026-03-10', '2026/03/10', with a time or not), as SQL Server compares datetimes; text that is no date
+    compares as text."""
+    a, b = _datetime_key(a), _datetime_key(b)
+    return (a > b) - (a < b)
+
+
+def _datetime_key(v):
+    if _DT_CANON.match(v):
+        return v
+    d = parse_dt(v)
+    return v if d is None else dt_to_text(d)
+
+
+_DT_COLUMN = re.compile(r'^(\s*(?:ALTER\s+TABLE\s+\S+\s+ADD\s+(?:COLUMN\s+)?)?(?:\[[^\]]+\]|\w+)\s+'
+                        r'(?:datetime2|datetime|smalldatetime|date)\b(?:\s*\(\s*\d+\s*\))?)', re.I | re.M)
+
+
+def datetime_columns(schema_sql):
+    """A schema batch (CREATE TABLE / ALTER TABLE .. ADD COLUMN) with its datetime columns in datetime order."""
+    return _DT_COLUMN.sub(r'\1 COLLATE tsql_datetime', schema_sql)
 
 
 def f_charindex(needle, hay, start=1):
@@ -814,6 +851,7 @@ def register_functions(db):
     db.create_function('DAY', 1, lambda d: f_datepart('day', d))
     for n in (1, 2, 3):
         db.create_function('STR', n, f_str)
+    db.create_collation('tsql_datetime', collate_datetime)
 
 
 # --------------------------------------------------------------------------
@@ -851,6 +889,27 @@ class _Continue(Exception):
 
 
 CURCMD = {'SELECT': 0xC1, 'INSERT': 0xC3, 'DELETE': 0xC4, 'UPDATE': 0xC5}
+
+
+def _select_items(t):
+    """The columns (token lists) of a query's outer SELECT list (significant tokens)."""
+    depth, start = 0, None
+    for i, x in enumerate(t):
+        if x.text == '(':
+            depth += 1
+        elif x.text == ')':
+            depth -= 1
+        elif depth == 0 and x.up == 'SELECT':
+            start = i + 1 + (i + 1 < len(t) and t[i + 1].up in ('DISTINCT', 'ALL'))
+            break
+    if start is None:
+        return []
+    end, depth = start, 0
+    while end < len(t) and not (depth == 0 and t[end].up in ('FROM', 'WHERE', 'GROUP', 'ORDER', 'UNION', 'LIMIT',
+                                                              'EXCEPT', 'INTERSECT', 'HAVING')):
+        depth += (t[end].text == '(') - (t[end].text == ')')
+        end += 1
+    return _split_args(t[start:end])
 
 
 def coerce_param(value):
@@ -1141,7 +1200,7 @@ class Runner(object):
                 yield Done(0xC1, None if self.session.nocount else len(rows))
                 return
             cols = [d[0] for d in cur.description]
-            yield ResultSet(cols, rows, None if rows or params else self._decltypes(join(toks, True)))
+            yield ResultSet(cols, rows, self._decltypes(toks))
             yield Done(0xC1, None if self.session.nocount else len(rows))
             return
         cmd = CURCMD.get(first if first != 'WITH' else 'SELECT', 0)
@@ -1152,17 +1211,27 @@ class Runner(object):
             self.rowcount = 0
             yield Done(cmd, None)
 
-    def _decltypes(self, sql):
-        """Declared types of a query's columns ('' for expressions), read back through a temporary view."""
+    def _decltypes(self, toks):
+        """Declared types of a query's columns, read back through a temporary view (variables as NULL); for an
+        expression, the type of a CONVERT/CAST (tsql_convert) that gives the whole column, else ''."""
         db = self.session.db
+        sql = join([Tok('name', 'NULL') if x.kind in ('var', 'sysvar') else x for x in toks])
         try:
             db.execute('DROP VIEW IF EXISTS temp.__result_types')
             db.execute('CREATE TEMP VIEW __result_types AS ' + sql)
             types = [r[2] for r in db.execute('PRAGMA temp.table_info(__result_types)').fetchall()]
             db.execute('DROP VIEW temp.__result_types')
-            return types
         except Exception:
             return None
+        items = _select_items(sig(toks))
+        if len(items) == len(types):
+            for i, item in enumerate(items):
+                if types[i] or len(item) < 4 or item[0].text != 'tsql_convert' or item[1].text != '(':
+                    continue
+                alias = item[_find_close(item, 1) + 1:]     # nothing, name or AS name
+                if [x.up for x in alias[:-1]] in ([], ['AS']) and (not alias or alias[-1].kind in ('name', 'qname')):
+                    types[i] = item[2].text.strip("'")
+        return types
 
     @staticmethod
     def _select_assign(toks):

@@ -61,6 +61,20 @@ namespace Garvolor.Tests.Entities
         }
 
         [Fact]
+        public void WithoutACreativeOnlyTheAuditedCreativesCount()
+        {
+            int audited = ADCreative.GetTotal(1, 1), all = ADCreative.GetTotal(0, 0);
+            StatsDb.Exec("INSERT INTO ADCreative (ID, AdvertisersID, CreativeName, SortCode, IsEffective, DeletionStateCode, AuditStatus) VALUES " +
+                         "(91081, 9108, '已审', 2, 1, 0, 1), (91082, 9108, '未审', 1, 1, 0, 0)");
+            Report(9108, 98, 91081, D1, 4, 1, 1, 1);
+            Report(9108, 98, 91082, D2, 6, 1, 1, 1);
+            Assert.Equal(new long[] { 91081 }, ADCreative.GetAll(9108).Select(c => c.ID).ToArray());
+            Assert.Equal(new[] { audited + 1, all + 2 }, new[] { ADCreative.GetTotal(1, 1), ADCreative.GetTotal(0, 0) });
+            int counts = 0;
+            Assert.Equal("['2025/03/01']", AdvertisesDetailDataReport.GetX(9108, 0, D1, D2, ref counts).ToString());
+        }
+
+        [Fact]
         public void HourReportGroupsByDayAndHourNewestDayFirst()
         {
             foreach (var r in new[] { Tuple.Create(D1, "10", 3), Tuple.Create(D1, "10", 4), Tuple.Create(D1, "11", 5), Tuple.Create(D2, "10", 6) })

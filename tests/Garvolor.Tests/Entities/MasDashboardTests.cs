@@ -25,10 +25,14 @@ namespace Garvolor.Tests.Entities
             StatsDb.Exec("INSERT INTO MasIncomeDailyStatistics (ADPlatformProviderID, StatisticsDate, Income) VALUES (9304, @p0, 100.5), (9304, @p1, 1000), (9304, @p2, 50), (9304, @p3, 7)",
                          new DateTime(2025, 4, 1, 10, 0, 0), new DateTime(2025, 4, 1, 20, 0, 0), new DateTime(2025, 4, 15), new DateTime(2025, 5, 1));
             StatsDb.Exec("INSERT INTO ADPPReceivable (ADPlatformProviderID, CycleStartDate, CycleEndDate) VALUES (9304, @p0, @p1)", new DateTime(2025, 4, 10), new DateTime(2025, 4, 30));
+            // dates written in the SQL: with a time, without one, with slashes; 2026-03-10 lies in the paid cycle
+            StatsDb.Exec("INSERT INTO MasIncomeDailyStatistics (ADPlatformProviderID, StatisticsDate, Income) VALUES (9305, '2026-03-10 00:00:00', 15.5), (9305, '2026/03/11', 4.25)");
+            StatsDb.Exec("INSERT INTO ADPPReceivable (ADPlatformProviderID, CycleStartDate, CycleEndDate) VALUES (9305, '2026/03/01', '2026-03-10')");
         }
 
         [Theory]
         [InlineData("01", "3.75;12.75;0", "30;150;0", "2;6;0")]
+        [InlineData("02", "0;1.00;0", "0;20;0", "0;1;0")]
         [InlineData("03", "0;0;0", "0;0;0", "0;0;0")]
         public void SystemPieListsIosAndroidAndWpOfTheMonth(string month, string income, string shows, string clicks)
         {
@@ -57,11 +61,12 @@ namespace Garvolor.Tests.Entities
         {
             var trend = MasIncomeMonthlyStatistics.GetNearestYearTrendData(platform);
             Assert.Equal(string.Join(",", Enumerable.Range(0, 12).Select(i => DateTime.Now.AddMonths(i - 11).ToString("yyyy-MM"))), trend[0]);
-            Assert.Equal(income, trend[1].Split(',').Select(y => double.Parse(y, CultureInfo.InvariantCulture)).ToArray());
+            Assert.Equal(string.Join(",", income.Select(y => y.ToString("0.00", CultureInfo.InvariantCulture))), trend[1]);   // DECIMAL(18,2)
         }
 
         [Theory]
         [InlineData(9304, "1,100.50", "1,150.50", "1,107.50")]
+        [InlineData(9305, "0.00", "0.00", "4.25")]
         [InlineData(9398, "0.00", "0.00", "0.00")]
         public void IncomeOfTheDayTheMonthAndTheUnpaidBalance(long platform, string day, string month, string balance)
         {

@@ -46,11 +46,11 @@ namespace Garvolor.Tests.Entities
             Assert.Equal(new long[] { 30, 20 }, ADOrderPaymentDetails.FindAll(where, "ShowNum desc", null, 0, 2).Select(p => p.ShowNum));
             Assert.Equal(3, ADOrderPaymentDetails.FindCount(where, null, null, 0, 0));
 
-            // updated: Valid rounds the amount to 6 places; the cache sees the change
+            // updated: the column (decimal(18,2)) keeps two places; the cache sees the change
             found.CostAmount = 1.23456789m;
             Assert.Equal(1, found.Save());
-            Assert.Equal(1.234568m, ADOrderPaymentDetails.Find(ADOrderPaymentDetails._.ID, first.ID).CostAmount);
-            Assert.Equal(1.234568m, ADOrderPaymentDetails.FindByID(first.ID).CostAmount);
+            Assert.Equal(1.23m, ADOrderPaymentDetails.Find(ADOrderPaymentDetails._.ID, first.ID).CostAmount);
+            Assert.Equal(1.23m, ADOrderPaymentDetails.FindByID(first.ID).CostAmount);
 
             // deleted; an order's OnDelete deletes its creatives first
             Assert.Equal(1, first.Delete());

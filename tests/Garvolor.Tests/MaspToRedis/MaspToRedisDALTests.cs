@@ -53,7 +53,8 @@ namespace Garvolor.Tests.MaspToRedis
             Assert.Equal(new[] { "91000", "91001" }, mine.Select(p => p.PlatformProviderID));
             var p1 = mine[1];
             Assert.Equal("k2", p1.Key);
-            Assert.Equal(1.5m, decimal.Parse(p1.ShowPutInPrice));
+            Assert.Equal("1.5000", p1.ShowPutInPrice);     // decimal(18,4), as SQL Server gives it
+            Assert.Equal("0.0000", mine[0].ShowPutInPrice);
             Assert.Equal("1", p1.IsRTB);
             Assert.Equal("0", mine[0].IsRTB);
             Assert.Equal((int)ECommand.ADD, p1.Command);

@@ -104,7 +104,7 @@ namespace Garvolor.Tests.RedisToAss
         }
 
         [Theory]
-        [InlineData(1, 1999, 0, 2.0, 100.0, 3.998, 3.998)]     // CPM: price x shows / 1000, partial thousands kept
+        [InlineData(1, 1990, 0, 2.0, 100.0, 3.98, 3.98)]       // CPM: price x shows / 1000, partial thousands kept
         [InlineData(2, 0, 7, 0.5, 100.0, 3.5, 3.5)]            // CPC: price x clicks
         [InlineData(2, 0, 1000, 1.0, 50.0, 1000.0, 50.0)]      // cost above the creative's total: pays the total
         public void StoppingACreativeSettlesIt(int model, long shows, long clicks, double price, double total, double cost, double payment)
