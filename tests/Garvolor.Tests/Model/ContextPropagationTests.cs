@@ -17,7 +17,7 @@ namespace Garvolor.Tests.Model
         string Echo(string key);
 
         [OperationContract]
-        [ContextReceivalBehavior]
+        [ContextReceivalBehavior(IsBidirectional = true)]
         string EchoMarked(string key);
     }
 
@@ -96,6 +96,15 @@ namespace Garvolor.Tests.Model
         }
 
         [Fact]
+        public void AnOperationWithTheAttributeAndTheEndpointBehaviorSendsTheServicesContextBack()
+        {
+            NewContext();
+            Assert.Equal("alice", Call(new ContextPropagationBehavior(true), true, c => c.EchoMarked("user")));
+            Assert.Equal("from service", ApplicationContext.Current["reply"]);
+            Assert.Equal("alice", ApplicationContext.Current["user"]);
+        }
+
+        [Fact]
         public void ContextReceivalBehaviorOnAnOperationAloneReceivesTheContext()
         {
             NewContext();
@@ -121,6 +130,19 @@ namespace Garvolor.Tests.Model
             Assert.Equal("alice", ApplicationContext.Current["user"]);
             initializer.AfterInvoke(state);
             Assert.Same(previous, ApplicationContext.Current);
+
+            // two initializers on one operation (endpoint behavior and attribute), undone in either order
+            foreach (bool inOrder in new[] { true, false })
+            {
+                Message again = Message.CreateMessage(MessageVersion.Soap11, "urn:echo");
+                again.Headers.Add(new MessageHeader<ApplicationContext>(sent).GetUntypedHeader("__ApplicationContext", "URN:Garvolor"));
+                var second = new ContextReceivalCallContextInitializer(true);
+                object first = initializer.BeforeInvoke(null, null, again), next = second.BeforeInvoke(null, null, again);
+                Assert.Equal("alice", ApplicationContext.Current["user"]);
+                if (inOrder) { initializer.AfterInvoke(first); second.AfterInvoke(next); }
+                else { second.AfterInvoke(next); initializer.AfterInvoke(first); }
+                Assert.Same(previous, ApplicationContext.Current);
+            }
         }
     }
 }

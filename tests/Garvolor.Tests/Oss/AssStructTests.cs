@@ -12,11 +12,16 @@ namespace Garvolor.Tests.Oss
         public void PickListsComeFromTheDataDictionaryInValueOrder()
         {
             OssHost.Init();
+            // before AssStruct is first used: its static constructor loads the icons that are in force
+            Entities.StatsDb.Exec("INSERT INTO GraphicAdvertis (IconName, IconAddress, IsEffective, DeletionStateCode) VALUES ('图标甲', '/icons/a.png', 1, 0), ('图标乙', '/icons/b.png', 1, 1)");
+            long icon = Convert.ToInt64(OssHost.Row("select ID from GraphicAdvertis where IconName = '图标甲'")[0]);
             Func<System.Collections.Generic.List<AssStruct.AudiencePlatform>, string> show = l => string.Join(",", l.Select(p => p.Id + ":" + p.Value + ":" + p.Name + ":" + p.ControlName));
             Assert.Equal("1:1:Android:listAudiencePlatformSet,2:2:iOS:listAudiencePlatformSet,3:3:Windows Phone:listAudiencePlatformSet,10:10:其他:listAudiencePlatformSet", show(AssStruct.listAudiencePlatformSet));
             Assert.Equal("1:1:中国移动:listPhoneOperatorsSet,2:2:中国联通:listPhoneOperatorsSet,3:3:中国电信:listPhoneOperatorsSet", show(AssStruct.listPhoneOperatorsSet));
             Assert.Equal("1:1:WIFI:listPhoneNetworkSet,2:2:2G:listPhoneNetworkSet,3:3:3G:listPhoneNetworkSet", show(AssStruct.listPhoneNetworkSet));
             Assert.Equal("1:1:18岁以下:listAgesSet,2:2:18-30岁:listAgesSet,3:3:30岁以上:listAgesSet", show(AssStruct.listAgesSet));
+            Assert.Equal("1:1:全国:listAudienceAddressSet,2:2:特定地理位置:listAudienceAddressSet,3:3:圈定地理位置:listAudienceAddressSet", show(AssStruct.listAudienceAddressSet));
+            Assert.Equal(icon + ":/icons/a.png:图标甲:", show(AssStruct.listCreativeTypeIcon));
 
             var price = AssStruct.DefaultDeliveryPrice;   // the seeded default row, unless a test made another one the default
             var row = OssHost.Row("select ID, PriceConfigurationItems, ShowAmountPutInPrice from AdvertisersDeliveryPrice where IsDefault = 1 order by ID");

@@ -16,6 +16,7 @@ namespace Garvolor.Dalnoria.OSS.AssCommon
             ListAudiencePlatformType();
             ListAudiencePlatformSet();
             ListAudienceAddressType();
+            ListAudienceAddressSet();
             ListAudienceTimeType();
             ListAudienceTimeSet();
             ListPhoneOperatorsType();
@@ -27,6 +28,7 @@ namespace Garvolor.Dalnoria.OSS.AssCommon
             ListAgesType();
             ListAgesSet();
             ListCreativeTypeSet();
+            ListCreativeTypeIconSet();
             ListClickEffectTypeSet();
             ListCreativePopupModelTypeSet();
             ListCreativeAppTypeSet();

@@ -58,6 +58,9 @@ namespace Garvolor.Dalnoria.OSS.Business.BLL
                         case "like":    //  对于like 的操作符单独处理
                             sbWhere.AppendFormat(" {0} {1} '%{2}%' ", item.ColumnName, item.Operate, Escape(item.ColumnValue[0]));
                             break;
+                        case "in":      //  in 的值以逗号分隔，每个值单独加引号
+                            sbWhere.AppendFormat(" {0} {1} ('{2}') ", item.ColumnName, item.Operate, String.Join("','", item.ColumnValue[0].Split(',').Select(Escape)));
+                            break;
                         case "between":
                             sbWhere.AppendFormat(" {0} {1} '{2}' and '{3}' ", item.ColumnName, item.Operate, Escape(item.ColumnValue[0]),Escape(item.ColumnValue[1]));
                             break;
