@@ -21,7 +21,9 @@ namespace Garvolor.Tests.Oss
             Assert.Equal("1:1:WIFI:listPhoneNetworkSet,2:2:2G:listPhoneNetworkSet,3:3:3G:listPhoneNetworkSet", show(AssStruct.listPhoneNetworkSet));
             Assert.Equal("1:1:18岁以下:listAgesSet,2:2:18-30岁:listAgesSet,3:3:30岁以上:listAgesSet", show(AssStruct.listAgesSet));
             Assert.Equal("1:1:全国:listAudienceAddressSet,2:2:特定地理位置:listAudienceAddressSet,3:3:圈定地理位置:listAudienceAddressSet", show(AssStruct.listAudienceAddressSet));
-            Assert.Equal(icon + ":/icons/a.png:图标甲:", show(AssStruct.listCreativeTypeIcon));
+            var icons = show(AssStruct.listCreativeTypeIcon).Split(',');   // other tests' icons may be in force too
+            Assert.Contains(icon + ":/icons/a.png:图标甲:", icons);
+            Assert.DoesNotContain(icons, i => i.Contains("图标乙"));
 
             var price = AssStruct.DefaultDeliveryPrice;   // the seeded default row, unless a test made another one the default
             var row = OssHost.Row("select ID, PriceConfigurationItems, ShowAmountPutInPrice from AdvertisersDeliveryPrice where IsDefault = 1 order by ID");
