@@ -428,7 +428,7 @@ namespace Garvolor.Dalnoria.Entities
             if (string.IsNullOrEmpty(whereClause))
                 whereClause = query;
             else
-                whereClause = whereClause + " AND " + query;
+                whereClause = "(" + whereClause + ") AND " + query;
 
             bindingList = FindAll(whereClause, orderByClause, selects, minRow, maxCount);
 
@@ -442,7 +442,7 @@ namespace Garvolor.Dalnoria.Entities
             if (string.IsNullOrEmpty(whereClause))
                 whereClause = query;
             else
-                whereClause = whereClause + " AND " + query;
+                whereClause = "(" + whereClause + ") AND " + query;
 
             totalcount = FindCount(whereClause, null, "COUNT(1)", 0, 0);
 
