@@ -81,6 +81,7 @@ namespace Garvolor.Dalnoria.Entities
                 foreach (var item in criteria)
                 {
                     result = item;
+                    break;
                 }
             }
             catch (Exception)
@@ -100,6 +101,7 @@ namespace Garvolor.Dalnoria.Entities
                 foreach (var item in criteria)
                 {
                     result = item;
+                    break;
                 }
             }
             catch (Exception)
