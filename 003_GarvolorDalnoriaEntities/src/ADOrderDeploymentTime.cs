@@ -115,7 +115,7 @@ namespace Garvolor.Dalnoria.Entities
         [DisplayName("投放开始时间如：9:00储存为0900")]
         [Description("投放开始时间（如：9:00 储存为 0900）")]
         [DataObjectField(false, false, false, 4)]
-        [BindColumn(4, "PutInStartTime", "投放开始时间（如：9:00 储存为 0900）", null, "nvarchar(4)", 0, 0, true)]
+        [BindColumn(6, "PutInStartTime", "投放开始时间（如：9:00 储存为 0900）", null, "nvarchar(4)", 0, 0, true)]
         public virtual String PutInStartTime
         {
             get { return _PutInStartTime; }
@@ -127,7 +127,7 @@ namespace Garvolor.Dalnoria.Entities
         [DisplayName("投放结束时间如：9:00储存为0900")]
         [Description("投放结束时间（如：9:00 储存为 0900）")]
         [DataObjectField(false, false, false, 4)]
-        [BindColumn(5, "PutInEndTime", "投放结束时间（如：9:00 储存为 0900）", null, "nvarchar(4)", 0, 0, true)]
+        [BindColumn(7, "PutInEndTime", "投放结束时间（如：9:00 储存为 0900）", null, "nvarchar(4)", 0, 0, true)]
         public virtual String PutInEndTime
         {
             get { return _PutInEndTime; }
