@@ -57,15 +57,15 @@ namespace Garvolor.Dalnoria.Entities
                 }
                 else if (PutInAreaType == 2)
                 {
-                    foreach (var item in ADOrderSpecificAreas)
+                    foreach (var item in ADOrderSpecificAreas ?? new EntityList<ADOrderSpecificArea>())
                     {
                         result += item.CityName + ",";
                     }
-                    _putInAreaNames = result.Substring(0, result.Length - 1);
+                    _putInAreaNames = result.Length > 0 ? result.Substring(0, result.Length - 1) : result;
                 }
                 else if (PutInAreaType == 3)
                 {
-                    foreach (var item in ADOrderDelineationAreas)
+                    foreach (var item in ADOrderDelineationAreas ?? new EntityList<ADOrderDelineationArea>())
                     {
                         result += item.CenterLocation + "中心方圆" + item.Distance + "公里";
                     }
