@@ -113,7 +113,7 @@ namespace Garvolor.Dalnoria.Entities
         {
             get
             {
-                if (_SDKInfo == null && ADPlatformProviderID > 0 && !Dirtys.ContainsKey("SDKInfo"))
+                if (_SDKInfo == null && Sdkid > 0 && !Dirtys.ContainsKey("SDKInfo"))
                 {
                     _SDKInfo = Adppsdk.FindByID(Sdkid);
                     Dirtys["SDKInfo"] = true;
@@ -225,7 +225,7 @@ namespace Garvolor.Dalnoria.Entities
                 {
                     sb.AppendFormat(" and {0}={1} ", ADPPAPPSDKStatistics._.Sdkid, sdkId);
                 }
-                if (endDate > startDate)
+                if (endDate >= startDate)
                 {
                     sb.AppendFormat(" and {0} between '{1}' and '{2}' ", ADPPAPPSDKStatistics._.StatisticsDate, startDate.ToString(), endDate.ToString());
                 }
