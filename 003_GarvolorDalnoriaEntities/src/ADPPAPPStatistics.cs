@@ -10,6 +10,7 @@ using XCode.Configuration;
 using XCode.DataAccessLayer;
 using Garvolor.Framework.Common;
 using System.Data;
+using System.Globalization;
 using System.Text;
 
 namespace Garvolor.Dalnoria.Entities
@@ -133,7 +134,7 @@ namespace Garvolor.Dalnoria.Entities
                 sb.AppendFormat(" and {0}={1} ", ADPPAPPStatistics._.Sdkid, sdkId);
             }
 
-            sb.AppendFormat(" and {0}='{1}' ", ADPPAPPStatistics._.StatisticsDate, date);
+            sb.AppendFormat(" and convert(varchar,{0},23)='{1}' ", ADPPAPPStatistics._.StatisticsDate, date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
 
             var table = Meta.Query(sb.ToString()).Tables[0];
             var dr = table.NewRow();
