@@ -47,7 +47,7 @@ namespace Garvolor.Dalnoria.Entities
         {
             get
             {
-                if (_SDKInfo == null && ADPlatformProviderID > 0 && !Dirtys.ContainsKey("SDKInfo"))
+                if (_SDKInfo == null && Sdkid > 0 && !Dirtys.ContainsKey("SDKInfo"))
                 {
                     _SDKInfo = Adppsdk.FindByID(Sdkid);
                     Dirtys["SDKInfo"] = true;
