@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using XCode;
 namespace Garvolor.Dalnoria.Entities
@@ -28,7 +29,7 @@ namespace Garvolor.Dalnoria.Entities
                             SUM(ShowIncome) 'ShowIncome',
                             SUM(ClickIncome) 'ClickIncome',SUM(DayIncome) 'DayIncome'
                             from dbo.ADPPSDKHourStatistics";
-            strSql += string.Format(" where {0}={1} and {2}={3} and convert(varchar,{4},23)=convert(varchar,convert(datetime,'{5}'),23)"
+            strSql += string.Format(CultureInfo.InvariantCulture, " where {0}={1} and {2}={3} and convert(varchar,{4},23)=convert(varchar,convert(datetime,'{5:yyyyMMdd}'),23)"
                                     , _.Sdkid, sdkId, _.ADPlatformProviderID, adPlatformId, _.StatisticsDate, date);
             strSql += " group by convert(varchar,StatisticsDate,23),ReportTime,ADPlatformProviderID,SDKID";
             return FindAll(strSql).ToList();
