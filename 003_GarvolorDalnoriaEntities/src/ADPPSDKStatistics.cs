@@ -348,7 +348,9 @@ namespace Garvolor.Dalnoria.Entities
 			{
 				orderWhere = _.StatisticsDate;
 			}
-			return FindAll(whereBuilder.ToString(), orderWhere, null, 0, 0);
+			int totalCount = FindCount(whereBuilder.ToString(), null, null, 0, 0);
+			totalPageCount = GetPageCount(totalCount, pageSize);
+			return FindAll(whereBuilder.ToString(), orderWhere, null, (pageIndex - 1) * pageSize, pageSize);
 		}
 
 		/// <summary>
@@ -449,7 +451,7 @@ namespace Garvolor.Dalnoria.Entities
                                 SUM(DayIncome) '日收入'
                                 from ADPPSDKStatistics ";
 				sqlStr += String.Format(" where {0} between '{1}' and '{2}' ", _.StatisticsDate, startDate, endDate);
-				sqlStr += " group by StatisticsDate,ADPlatformProviderID order by StatisticsDate ";
+				sqlStr += " group by StatisticsDate order by StatisticsDate ";
 				dt = Meta.Query(sqlStr).Tables[0];
 			}
 			else
@@ -470,7 +472,7 @@ namespace Garvolor.Dalnoria.Entities
 				{
 					sqlStr.AppendFormat(" and {0}={1} ", _.Sdkid, sdkId);
 				}
-                if (endDate > startDate) {
+                if (endDate >= startDate) {
                     sqlStr.AppendFormat(" and {0} between '{1}' and '{2}' ", _.StatisticsDate, startDate.ToString(), endDate.ToString());
                 }
 				sqlStr.Append(" order by StatisticsDate ");
