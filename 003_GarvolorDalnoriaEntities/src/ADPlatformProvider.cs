@@ -382,7 +382,7 @@ namespace Garvolor.Dalnoria.Entities
         {
             EntityList<ADPlatformProvider> p = null;
             p = FindAll(new String[] { iCodeKey },
-                    new Object[] { SafeSql(iCodeValue) });
+                    new Object[] { iCodeValue });
             if (p != null && p.Count > 0)
             {
                 if (iEntityId > 0)

@@ -219,7 +219,7 @@ namespace Garvolor.Dalnoria.Entities
             String[] iStr = { iCodeKey };
             // Fetches every row whose column named by iCodeKey equals the value. No other
             // condition is added, so rows marked by DeletionStateCode as deleted also count.
-            iList = FindAll(iStr, new Object[] { SafeSql(iCodeValue) });
+            iList = FindAll(iStr, new Object[] { iCodeValue });
             if (iList != null && iList.Count > 0)
             {
                 // When an existing record is edited, its own row must not count as a duplicate.
