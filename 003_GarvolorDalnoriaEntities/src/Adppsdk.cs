@@ -31,6 +31,7 @@ namespace Garvolor.Dalnoria.Entities
         protected override int OnDelete()
         {
             if (ADPPSDKShowManners != null) ADPPSDKShowManners.Delete();
+            if (ADPPSDKCreativeManners != null) ADPPSDKCreativeManners.Delete();
             return base.OnDelete();
         }
         #endregion
