@@ -1662,7 +1662,7 @@ INSERT INTO [AdvertisersDeliveryPrice] ([PriceConfigurationItems], [ShowAmountPu
   ('默认投放价格', 5.5, 0.8, 1, 1, 1, 0, '2015-01-01 00:00:00.000', 1, 'admin'),
   ('促销投放价格', 4, 0.6, 0, 2, 1, 0, '2015-01-01 00:00:00.000', 1, 'admin');
 -- issue 9 (charts, exports, MAS): columns the chart SQL reads that the entities do not bind
--- (AdvertisersDetailInfo.GetData, AdvertisesDetailDataReport.GetDetailData, AudienceAreaAnalysis.GetData/GetList),
+-- (AdvertisersDetailInfo.GetData, AudienceAreaAnalysis.GetData/GetList),
 -- and the MAS dashboard procedures (T-SQL, one GO batch each; run by the stand-in's tsql.py).
 ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [CreativeTotal] int DEFAULT 0;
 ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [PassAuditCreativeNum] int DEFAULT 0;
@@ -1670,7 +1670,6 @@ ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [WaitAuditCreativeNum] int DEFAUL
 ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [NotAuditCreativeNum] int DEFAULT 0;
 ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [StopCreativeNum] int DEFAULT 0;
 ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [DeleteCreativeNum] int DEFAULT 0;
-ALTER TABLE [AdvertisesDetailDataReport] ADD COLUMN [ClickRate] decimal(6,2) DEFAULT 0;
 ALTER TABLE [AudienceAreaAnalysis] ADD COLUMN [DistributNumCPM] bigint DEFAULT 0;
 ALTER TABLE [AudienceAreaAnalysis] ADD COLUMN [DistributNumCPC] bigint DEFAULT 0;
 GO

@@ -336,7 +336,6 @@ namespace Garvolor.Dalnoria.Entities
             }
             strSql += "ISNULL(SUM(ShowNum),0) as ShowNum,";
             strSql += "ISNULL(SUM(ClickNum),0) as ClickNum,";
-            strSql += "ISNULL(SUM(ClickRate),0) as ClickRate,";
             strSql += "ISNULL(SUM(IndependentAudienceNum),0) as IndependentAudienceNum,";
             strSql += "ISNULL(SUM(CostAmount),0) as CostAmount ";
             strSql += " from AdvertisesDetailDataReport where 1=1 ";
@@ -383,7 +382,7 @@ namespace Garvolor.Dalnoria.Entities
             }
             else
             {
-                sql += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and OrderStatus=2 or OrderStatus=3 or OrderStatus=4) ";
+                sql += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and (OrderStatus=2 or OrderStatus=3 or OrderStatus=4)) ";
             }
             if (aDCreativeID != 0)
             {
@@ -437,7 +436,7 @@ namespace Garvolor.Dalnoria.Entities
             }
             else
             {
-                sql += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and OrderStatus=2 or OrderStatus=3 or OrderStatus=4) ";
+                sql += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and (OrderStatus=2 or OrderStatus=3 or OrderStatus=4)) ";
             }
             if (aDCreativeID != 0)
             {
@@ -467,7 +466,7 @@ namespace Garvolor.Dalnoria.Entities
                 }
                 else
                 {
-                    sql1 += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and OrderStatus=2 or OrderStatus=3 or OrderStatus=4) ";
+                    sql1 += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and (OrderStatus=2 or OrderStatus=3 or OrderStatus=4)) ";
                 }
                 if (aDCreativeID != 0)
                 {
@@ -530,7 +529,7 @@ namespace Garvolor.Dalnoria.Entities
                     {
                         sblist.Append("[");
                         sblist.Append("{ name:'");
-                        sblist.Append(ADOrderCreative.FindByID(aDCreativeID).CreativeName);
+                        sblist.Append(System.Web.HttpUtility.JavaScriptStringEncode(ADOrderCreative.FindByID(aDCreativeID).CreativeName));
                         sblist.Append("',data:");
                         sblist.Append(t1);
                         sblist.Append("},");
@@ -553,7 +552,7 @@ namespace Garvolor.Dalnoria.Entities
                             l++;
                         }
                         sblist.Append("{ name:'");
-                        sblist.Append(adc.CreativeName);
+                        sblist.Append(System.Web.HttpUtility.JavaScriptStringEncode(adc.CreativeName));
                         sblist.Append("',data:");
                         sblist.Append(t);
                         sblist.Append("},");
@@ -575,7 +574,7 @@ namespace Garvolor.Dalnoria.Entities
                 {
                     sblist.Append("[");
                     sblist.Append("{ name:'");
-                    sblist.Append(list[0].CreativeName);
+                    sblist.Append(System.Web.HttpUtility.JavaScriptStringEncode(list[0].CreativeName));
                     sblist.Append("',data:");
                     sblist.Append(t);
                     sblist.Append("},");
