@@ -196,8 +196,8 @@ namespace Garvolor.Dalnoria.Entities
         public override void Valid(Boolean isNew)
         {
             base.Valid(isNew);
-            if (Dirtys[_.ShowPrice]) ShowPrice = Math.Round(ShowPrice, 6);
-            if (Dirtys[_.ClickPrice]) ClickPrice = Math.Round(ClickPrice, 6);
+            if (Dirtys[_.ShowPrice]) ShowPrice = Math.Round(ShowPrice, 5);
+            if (Dirtys[_.ClickPrice]) ClickPrice = Math.Round(ClickPrice, 5);
         }
         #endregion
 
@@ -236,7 +236,8 @@ namespace Garvolor.Dalnoria.Entities
             string sql = "select top 1 ShowPrice,ClickPrice,StartDate,EndDate from AssAdPrice ";
             sql += string.Format("where AdSpaceType={0} and SalesModeID={1} ", nAdSpaceType, nSalesModeID);
             sql += " and getdate()>=StartDate and getdate()<=EndDate order by StartDate desc";
-            adPrice = FindAll(sql)[0];
+            var list = FindAll(sql);
+            if (list != null && list.Count > 0) adPrice = list[0];
             return adPrice;
         }
 

@@ -49,7 +49,7 @@ namespace Garvolor.Tests.Entities
             var price = AssAdPrice.GetPrice(space, 2);
             Assert.Equal(2m, price.ShowPrice);
             Assert.Equal(20m, price.ClickPrice);
-            Assert.ThrowsAny<ArgumentException>(() => AssAdPrice.GetPrice(space, 3));   // no price in force: the list is empty
+            Assert.Equal(0m, AssAdPrice.GetPrice(space, 3).ShowPrice);   // no price in force: an empty price
         }
 
         // (The unknown-id branch - rolled back, returns 0 - logs through NewLife's XTrace, which under Mono swaps the
