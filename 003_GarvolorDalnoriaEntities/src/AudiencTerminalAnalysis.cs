@@ -328,7 +328,7 @@ namespace Garvolor.Dalnoria.Entities
         public static StringBuilder GetResult(int advertisersID, int aDCreativeID, DateTime dtBegin, DateTime dtEnd)
         {
             StringBuilder sb = new StringBuilder();
-            string strSQLX = string.Format("select top 10 TerminalName,DistributNum,(select SUM(DistributNum) from AudiencTerminalAnalysis)as ID from AudiencTerminalAnalysis where AdvertisersID={0} ", advertisersID);
+            string strSQLX = string.Format("select top 10 TerminalName,DistributNum,SUM(DistributNum) over()as ID from AudiencTerminalAnalysis where AdvertisersID={0} ", advertisersID);
             if (aDCreativeID != 0)
             {
                 strSQLX += string.Format(" and ADCreativeID={0}", aDCreativeID);
@@ -381,11 +381,11 @@ namespace Garvolor.Dalnoria.Entities
             strSQLX += "  ";
             if (advertisersID != 0)
             {
-                strSQLX += string.Format("(select SUM(DistributNum) from AudiencTerminalAnalysis where AdvertisersID={0})as ID from AudiencTerminalAnalysis where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
+                strSQLX += string.Format("SUM(DistributNum) over()as ID from AudiencTerminalAnalysis where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
             }
             else
             {
-                strSQLX += "(select SUM(DistributNum) from AudiencTerminalAnalysis)as ID from AudiencTerminalAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
+                strSQLX += "SUM(DistributNum) over()as ID from AudiencTerminalAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
             }
 
             if (aDCreativeID != 0)
@@ -411,11 +411,11 @@ namespace Garvolor.Dalnoria.Entities
             string strSQLX = "select top 10 TerminalName,DistributNum,";
             if (advertisersID != 0)
             {
-                strSQLX += string.Format("(select SUM(DistributNum) from AudiencTerminalAnalysis where AdvertisersID={0})as ID from AudiencTerminalAnalysis where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
+                strSQLX += string.Format("SUM(DistributNum) over()as ID from AudiencTerminalAnalysis where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
             }
             else
             {
-                strSQLX += "(select SUM(DistributNum) from AudiencTerminalAnalysis)as ID from AudiencTerminalAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
+                strSQLX += "SUM(DistributNum) over()as ID from AudiencTerminalAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
             }
 
             if (aDCreativeID != 0)
@@ -445,7 +445,7 @@ namespace Garvolor.Dalnoria.Entities
             }
             else if (advertisersID == 0 && aDCreativeID == 0)
             {
-                strPage = string.Format("select top {0} * from AudiencTerminalAnalysis where ID not in(select top {1} ID from AudiencTerminalAnalysis order by DistributNum desc) ", PageSize, PageSize * (PageIndex - 1));
+                strPage = string.Format("select top {0} * from AudiencTerminalAnalysis where ID not in(select top {1} ID from AudiencTerminalAnalysis where 1=1 order by DistributNum desc) ", PageSize, PageSize * (PageIndex - 1));
             }
             else if (advertisersID == 0 && aDCreativeID != 0)
             {
@@ -455,24 +455,26 @@ namespace Garvolor.Dalnoria.Entities
             {
                 strPage = string.Format("select top {0} * from AudiencTerminalAnalysis where ID not in(select top {1} ID from AudiencTerminalAnalysis where AdvertisersID={2} and ADCreativeID={3} order by DistributNum desc) ", PageSize, PageSize * (PageIndex - 1), advertisersID, aDCreativeID);
             }
+            string strWhere = string.Empty;
             if (advertisersID != 0)
             {
-                strPage += string.Format(" and AdvertisersID={0}", advertisersID);
+                strWhere += string.Format(" and AdvertisersID={0}", advertisersID);
             }
             else
             {
-                strPage += " and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
+                strWhere += " and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
             }
 
             if (aDCreativeID != 0)
             {
-                strPage += string.Format(" and ADCreativeID={0}", aDCreativeID);
+                strWhere += string.Format(" and ADCreativeID={0}", aDCreativeID);
             }
             else
             {
-                strPage += " and ADCreativeID in(select ID from ADCreative where IsEffective=1 and DeletionStateCode=0 and AuditStatus=1) ";
+                strWhere += " and ADCreativeID in(select ID from ADCreative where IsEffective=1 and DeletionStateCode=0 and AuditStatus=1) ";
             }
-            strPage += string.Format(" and AdBroadcastDate>='{0}' and AdBroadcastDate<='{1}' order by DistributNum desc", dtBegin, dtEnd);
+            strWhere += string.Format(" and AdBroadcastDate>='{0}' and AdBroadcastDate<='{1}'", dtBegin, dtEnd);
+            strPage = strPage.Replace(" order by DistributNum desc) ", strWhere + " order by DistributNum desc) ") + strWhere + " order by DistributNum desc";
             list = AudiencTerminalAnalysis.FindAll(strPage);
             return list;
         }
@@ -671,7 +673,7 @@ namespace Garvolor.Dalnoria.Entities
             }
             else
             {
-                strSQLX += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and OrderStatus=2 or OrderStatus=3 or OrderStatus=4) ";
+                strSQLX += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and OrderStatus in(2,3,4)) ";
             }
 
             if (aDCreativeID != 0)
