@@ -183,9 +183,17 @@ namespace Garvolor.Dalnoria.Entities
                 {
                     strSql += string.Format(" and AdvertisersID={0}", advertisersID);
                 }
+                else
+                {
+                    strSql += " and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
+                }
                 if (aDCreativeID != 0)
                 {
                     strSql += string.Format(" and ADCreativeID={0}", aDCreativeID);
+                }
+                else
+                {
+                    strSql += " and ADCreativeID in(select ID from ADCreative where IsEffective=1 and DeletionStateCode=0 and AuditStatus=1) ";
                 }
                 strSql += string.Format(" and AdBroadcastDate='{0}'", aa.ADBroadcastDate);
                 AudienceAnalysis model = FindAll(strSql).ToList()[0];
@@ -299,7 +307,7 @@ namespace Garvolor.Dalnoria.Entities
             }
             else
             {
-                strWhere += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and OrderStatus=2 or OrderStatus=3 or OrderStatus=4) ";
+                strWhere += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and (OrderStatus=2 or OrderStatus=3 or OrderStatus=4)) ";
             }
             if (aDCreativeID != 0)
             {
@@ -344,7 +352,7 @@ namespace Garvolor.Dalnoria.Entities
             }
             else
             {
-                strWhere += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and OrderStatus=2 or OrderStatus=3 or OrderStatus=4) ";
+                strWhere += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and (OrderStatus=2 or OrderStatus=3 or OrderStatus=4)) ";
             }
             if (aDCreativeID != 0)
             {
@@ -364,13 +372,25 @@ namespace Garvolor.Dalnoria.Entities
                 {
                     strSql += string.Format(" and AdvertisersID={0}", advertisersID);
                 }
+                else
+                {
+                    strSql += " and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
+                }
                 if (aDCreativeID != 0)
                 {
                     strSql += string.Format(" and ADCreativeID={0}", aDCreativeID);
                 }
+                else
+                {
+                    strSql += " and ADCreativeID in(select ID from ADOrderCreative) ";
+                }
                 if (aDOrderID != 0)
                 {
                     strSql += string.Format(" and ADOrderID={0}", aDOrderID);
+                }
+                else
+                {
+                    strSql += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and (OrderStatus=2 or OrderStatus=3 or OrderStatus=4)) ";
                 }
                 strSql += string.Format(" and AdBroadcastDate='{0}'", aa.ADBroadcastDate);
                 AudienceAnalysis model = FindAll(strSql).ToList()[0];
@@ -459,7 +479,7 @@ namespace Garvolor.Dalnoria.Entities
             }
             else
             {
-                strSql += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and OrderStatus=2 or OrderStatus=3 or OrderStatus=4) ";
+                strSql += " and ADOrderID in(select ID from ADOrder where IsEffective=1 and DeletionStateCode=0 and (OrderStatus=2 or OrderStatus=3 or OrderStatus=4)) ";
             }
             if (aDCreativeID != 0)
             {
