@@ -146,7 +146,7 @@ namespace Garvolor.Dalnoria.Entities
         public static StringBuilder GetResult(int advertisersID, int aDCreativeID, DateTime dtBegin, DateTime dtEnd)
         {
             StringBuilder s = new StringBuilder();
-            string sql = string.Format("select top 10 ApplicationName,DistributNum,(select SUM(DistributNum) from AudienceApplicationAnalysis)as ID from AudienceApplicationAnalysis where AdvertisersID={0} ", advertisersID);
+            string sql = string.Format("select top 10 ApplicationName,DistributNum,SUM(DistributNum) over()as ID from AudienceApplicationAnalysis where AdvertisersID={0} ", advertisersID);
             if (aDCreativeID != 0)
             {
                 sql += string.Format(" and ADCreativeID={0}", aDCreativeID);
@@ -193,11 +193,11 @@ namespace Garvolor.Dalnoria.Entities
             string sql = "select ApplicationName,DistributNum,";
             if (advertisersID != 0)
             {
-                sql += string.Format("(select SUM(DistributNum) from AudienceApplicationAnalysis where AdvertisersID={0})as ID from AudienceApplicationAnalysis where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
+                sql += string.Format("SUM(DistributNum) over()as ID from AudienceApplicationAnalysis where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
             }
             else
             {
-                sql += "(select SUM(DistributNum) from AudienceApplicationAnalysis)as ID from AudienceApplicationAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
+                sql += "SUM(DistributNum) over()as ID from AudienceApplicationAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
             }
             if (aDCreativeID != 0)
             {
@@ -224,7 +224,7 @@ namespace Garvolor.Dalnoria.Entities
             }
             else if (advertisersID == 0 && aDCreativeID == 0)
             {
-                sql = string.Format("select top {0} * from AudienceApplicationAnalysis where ID not in(select top {1} ID from AudienceApplicationAnalysis order by DistributNum desc) ", PageSize, PageSize * (PageIndex - 1));
+                sql = string.Format("select top {0} * from AudienceApplicationAnalysis where ID not in(select top {1} ID from AudienceApplicationAnalysis where 1=1 order by DistributNum desc) ", PageSize, PageSize * (PageIndex - 1));
             }
             else if (advertisersID == 0 && aDCreativeID != 0)
             {
@@ -234,23 +234,25 @@ namespace Garvolor.Dalnoria.Entities
             {
                 sql = string.Format("select top {0} * from AudienceApplicationAnalysis where ID not in(select top {1} ID from AudienceApplicationAnalysis where AdvertisersID={2} and ADCreativeID={3} order by DistributNum desc) ", PageSize, PageSize * (PageIndex - 1), advertisersID, aDCreativeID);
             }
+            string where = string.Empty;
             if (advertisersID != 0)
             {
-                sql += string.Format(" and AdvertisersID={0}", advertisersID);
+                where += string.Format(" and AdvertisersID={0}", advertisersID);
             }
             else
             {
-                sql += " and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
+                where += " and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
             }
             if (aDCreativeID != 0)
             {
-                sql += string.Format(" and ADCreativeID={0}", aDCreativeID);
+                where += string.Format(" and ADCreativeID={0}", aDCreativeID);
             }
             else
             {
-                sql += " and ADCreativeID in(select ID from ADCreative where IsEffective=1 and DeletionStateCode=0 and AuditStatus=1) ";
+                where += " and ADCreativeID in(select ID from ADCreative where IsEffective=1 and DeletionStateCode=0 and AuditStatus=1) ";
             }
-            sql += string.Format(" and AdBroadcastDate>='{0}' and AdBroadcastDate<='{1}' order by DistributNum desc", dtBegin, dtEnd);
+            where += string.Format(" and AdBroadcastDate>='{0}' and AdBroadcastDate<='{1}'", dtBegin, dtEnd);
+            sql = sql.Replace(" order by DistributNum desc) ", where + " order by DistributNum desc) ") + where + " order by DistributNum desc";
             AudienceApplicationAnalysisList = FindAll(sql);
             return AudienceApplicationAnalysisList;
         }
@@ -316,11 +318,11 @@ namespace Garvolor.Dalnoria.Entities
             string sql = "select top 10 ApplicationName,DistributNum,";
             if (advertisersID != 0)
             {
-                sql += string.Format("(select SUM(DistributNum) from AudienceApplicationAnalysis where AdvertisersID={0})as ID from AudienceApplicationAnalysis where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
+                sql += string.Format("SUM(DistributNum) over()as ID from AudienceApplicationAnalysis where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
             }
             else
             {
-                sql += "(select SUM(DistributNum) from AudienceApplicationAnalysis)as ID from AudienceApplicationAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
+                sql += "SUM(DistributNum) over()as ID from AudienceApplicationAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
             }
             if (aDCreativeID != 0)
             {
