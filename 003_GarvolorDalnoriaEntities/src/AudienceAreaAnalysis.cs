@@ -136,7 +136,8 @@ namespace Garvolor.Dalnoria.Entities {
             string strZB = "";
             foreach (var a in list) {
                 var sqlZB = string.Format("select top 1 Longitude,Dimensions from AudienceAreaAnalysis where ProvinceName='{0}'", (a.ProvinceName ?? "").Replace("'", "''"));
-                var model = FindAll(sqlZB).ToList()[0];
+                var zbList = FindAll(sqlZB).ToList();
+                var model = zbList.Count > 0 ? zbList[0] : new AudienceAreaAnalysis();
                 strProvinceName = "'" + a.ProvinceName + "'";
                 strDistributNum = a.DistributNum.ToString();
                 strZB = "'" + (model.Longitude + "," + model.Dimensions) + "'";
