@@ -166,7 +166,7 @@ namespace Garvolor.Dalnoria.Entities
         public static StringBuilder GetResult(int advertisersID, int aDCreativeID, DateTime dtBegin, DateTime dtEnd)
         {
             StringBuilder sb = new StringBuilder();
-            string sql = string.Format(@"select distinct NetworkMannerName,isnull(sum(DistributNum),0) DistributNum,(select SUM(DistributNum) from AudienceNetworkAnalysis)as ID from AudienceNetworkAnalysis where AdvertisersID={0} ", advertisersID);
+            string sql = string.Format(@"select distinct NetworkMannerName,isnull(sum(DistributNum),0) DistributNum,sum(sum(DistributNum)) over() as ID from AudienceNetworkAnalysis where AdvertisersID={0} ", advertisersID);
             if (aDCreativeID != 0)
             {
                 sql += string.Format(@" and ADCreativeID={0}", aDCreativeID);
@@ -225,11 +225,11 @@ namespace Garvolor.Dalnoria.Entities
             string sql = @"select distinct NetworkMannerName,isnull(sum(DistributNum),0) DistributNum, ";
             if (advertisersID != 0)
             {
-                sql += string.Format(@"(select SUM(DistributNum) from AudienceNetworkAnalysis where AdvertisersID={0})as ID from AudienceNetworkAnalysis where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
+                sql += string.Format(@"sum(sum(DistributNum)) over() as ID from AudienceNetworkAnalysis where 1=1 and AdvertisersID={0}", advertisersID);
             }
             else
             {
-                sql += @"(select SUM(DistributNum) from AudienceNetworkAnalysis)as ID from AudienceNetworkAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
+                sql += @"sum(sum(DistributNum)) over() as ID from AudienceNetworkAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
             }
 
             if (aDCreativeID != 0)
@@ -295,11 +295,11 @@ namespace Garvolor.Dalnoria.Entities
             string sql = @"select distinct NetworkMannerName,isnull(sum(DistributNum),0) DistributNum,";
             if (advertisersID != 0)
             {
-                sql += string.Format(@"(select SUM(DistributNum) from AudienceNetworkAnalysis where AdvertisersID={0})as ID from AudienceNetworkAnalysis where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
+                sql += string.Format(@"sum(sum(DistributNum)) over() as ID from AudienceNetworkAnalysis where 1=1 and AdvertisersID={0}", advertisersID);
             }
             else
             {
-                sql += @"(select SUM(DistributNum) from AudienceNetworkAnalysis)as ID from AudienceNetworkAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
+                sql += @"sum(sum(DistributNum)) over() as ID from AudienceNetworkAnalysis where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
             }
 
             if (aDCreativeID != 0)
