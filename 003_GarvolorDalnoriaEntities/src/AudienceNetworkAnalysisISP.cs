@@ -155,7 +155,7 @@ namespace Garvolor.Dalnoria.Entities
         public static StringBuilder GetResult(int advertisersID, int aDCreativeID, DateTime dtBegin, DateTime dtEnd)
         {
             StringBuilder sb = new StringBuilder();
-            string strWhere = string.Format("select top 10 ISPName,DistributNum,(select SUM(DistributNum) from AudienceNetworkAnalysisISP)as ID from AudienceNetworkAnalysisISP where AdvertisersID={0} ", advertisersID);
+            string strWhere = string.Format("select top 10 ISPName,DistributNum,SUM(DistributNum) over()as ID from AudienceNetworkAnalysisISP where AdvertisersID={0} ", advertisersID);
             if (aDCreativeID != 0)
             {
                 strWhere = strWhere + string.Format(" and ADCreativeID={0}", aDCreativeID);
@@ -198,11 +198,11 @@ namespace Garvolor.Dalnoria.Entities
             string strWhere = "select top 10 ISPName,DistributNum,";
             if (advertisersID != 0)
             {
-                strWhere = strWhere + string.Format("(select SUM(DistributNum) from AudienceNetworkAnalysisISP where AdvertisersID={0})as ID from AudienceNetworkAnalysisISP where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
+                strWhere = strWhere + string.Format("SUM(DistributNum) over()as ID from AudienceNetworkAnalysisISP where 1=1 and AdvertisersID={1}", advertisersID, advertisersID);
             }
             else
             {
-                strWhere = strWhere + "(select SUM(DistributNum) from AudienceNetworkAnalysisISP)as ID from AudienceNetworkAnalysisISP where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=" + 2 + ") ";
+                strWhere = strWhere + "SUM(DistributNum) over()as ID from AudienceNetworkAnalysisISP where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=" + 2 + ") ";
             }
             if (aDCreativeID != 0)
             {
