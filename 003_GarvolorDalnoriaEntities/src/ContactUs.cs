@@ -125,7 +125,8 @@ namespace Garvolor.Dalnoria.Entities
                 string safeAppCode = AppCode == null ? null : AppCode.Replace("'", "''");
                 string sqlQuery = string.Format("select * from ContactUs where ID in");
                 sqlQuery += "(select ContactUsID from ContactUsInApplication where SystemApplicationID=";
-                sqlQuery += string.Format("(select ID from SystemApplication where AppCode='{0}')) order by {1}", safeAppCode, CheckOrder(orderClause));
+                sqlQuery += string.Format("(select ID from SystemApplication where AppCode='{0}'))", safeAppCode);
+                if (!string.IsNullOrEmpty(orderClause)) sqlQuery += " order by " + CheckOrder(orderClause);
                 list = FindAll(sqlQuery).ToList();
             }
             catch (Exception)
