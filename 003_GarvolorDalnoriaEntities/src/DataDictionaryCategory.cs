@@ -127,7 +127,7 @@ namespace Garvolor.Dalnoria.Entities
        /// <returns></returns>
         public static bool CheckExist(string name,string code, int id,ref int columnIndex)
         {
-            var model = Meta.Cache.Entities.Find(p => p.DeletionStateCode == false && (p.DictionaryTypeCode==code || p.DictionaryTypeName == name));
+            var model = Meta.Cache.Entities.Find(p => p.DeletionStateCode == false && p.ID != id && (p.DictionaryTypeCode==code || p.DictionaryTypeName == name));
             if(model != null)
             {
                 if (model.ID != id)
