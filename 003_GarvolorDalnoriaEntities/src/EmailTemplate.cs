@@ -13,7 +13,7 @@ namespace Garvolor.Dalnoria.Entities {
     [DataObject] 
     [Description("邮件模板管理")] 
     [BindIndex("PK_EMAILTEMPLATE", true, "ID")] 
-    [BindTable("EmailTemplate", Description = "邮件模板管理", ConnName = "MASPBiz", DbType = DatabaseType.Access)] 
+    [BindTable("EmailTemplate", Description = "邮件模板管理", ConnName = "MASPBiz", DbType = DatabaseType.SqlServer)] 
     public class EmailTemplate : BaseDalnoriaEntity<EmailTemplate>, IEmailTemplate {
         
         private Int64 _ID;
