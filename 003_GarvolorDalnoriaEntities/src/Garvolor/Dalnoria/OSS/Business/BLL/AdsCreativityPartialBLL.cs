@@ -61,6 +61,8 @@ namespace Garvolor.Dalnoria.OSS.Business.BLL
                     item.IconUrl = uploadUrl + item.IconUrl;
                 }
             }
+            if (effectDetail == null)
+                return;
             var addrs = string.Empty;
             if (!string.IsNullOrEmpty(effectDetail.FullScreenIconUrl))
             {
