@@ -24,7 +24,7 @@ namespace Garvolor.Tests.Oss
             const string sql = "select OrderStatus, IsEffective, ModifiedBy, ModifiedByName from ADOrder where ID = @p0";
 
             Assert.Equal(1, AdsOrderBLL.StopAdsOrder(o.ID));
-            Assert.Equal(new object[] { (int)AssEnum.AdsOrderAuditStatus.AdsOrderStoping, true, 84001L, "order-admin-name" }, OssHost.Row(sql, o.ID));
+            Assert.Equal(new object[] { (int)AssEnum.AdsOrderAuditStatus.AdsOrderStoping, false, 84001L, "order-admin-name" }, OssHost.Row(sql, o.ID));
             Assert.Equal(1, AdsOrderBLL.RestartAdsOrder(o.ID));
             Assert.Equal(new object[] { (int)AssEnum.AdsOrderAuditStatus.AuditedAccept, true, 84001L, "order-admin-name" }, OssHost.Row(sql, o.ID));
             Assert.Equal((int)AssEnum.AdsOrderAuditStatus.AuditedAccept, AdsOrderBLL.Find(o.ID).OrderStatus);
@@ -40,7 +40,7 @@ namespace Garvolor.Tests.Oss
             OssHost.Request("127.0.0.72", signedIn ? OssHost.User(84002, "order-reviewer") : null);
             var o = AdsOrderBLL.Find(AddOrder("订单-审核-" + signedIn).ID);
             o.AuditReason = "素材合规";
-            Assert.Equal(0, AdsOrderBLL.Save(ref o));
+            Assert.Equal(signedIn ? 1 : 0, AdsOrderBLL.Save(ref o));
 
             var row = OssHost.Row("select AuditReason, ReviewersID, ReviewersName, AuditTime from ADOrder where ID = @p0", o.ID);
             if (!signedIn)

@@ -23,6 +23,7 @@ namespace Garvolor.Dalnoria.OSS.Business.BLL
             OSS_LogASS.AddOperatingLog(OssEnum.actionType.Stop,AssEnum.OperatingActionObject.AdsOrder, id);
             ADOrder order = ADOrder.Find(ADOrder._.ID, id);
             order.OrderStatus = SafeCast.SafeCastIntForEnum(AssEnum.AdsOrderAuditStatus.AdsOrderStoping);
+            order.IsEffective = false;
             order.ModifiedOn = DateTime.Now;
             order.ModifiedBy = user.UserID;
             order.ModifiedByName = user.UserName;
@@ -85,7 +86,7 @@ namespace Garvolor.Dalnoria.OSS.Business.BLL
                 obj.AuditTime = DateTime.Now;
                 obj.ReviewersID = user.UserID;
                 obj.ReviewersName = user.UserName;
-                obj.Save();
+                result = obj.Save();
                 ADOrder.Meta.Commit();
             }
             catch 
