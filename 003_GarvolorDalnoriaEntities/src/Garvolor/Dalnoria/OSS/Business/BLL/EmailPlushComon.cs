@@ -66,6 +66,10 @@ namespace Garvolor.Dalnoria.OSS.Business.BLL
                         sendContent = sendContent.Replace("[#pwd#]", pwd);
                         sendContent = sendContent.Replace("[#safeCode#]", safeCode);
                     }
+                    else
+                    {
+                        return;
+                    }
                     EmailPush emailPush = new EmailPush();
                     emailPush.EmailSubject = emailTemplate1.EmailSubject;
                     emailPush.EmailType = 1;//系统邮件
@@ -140,6 +144,10 @@ namespace Garvolor.Dalnoria.OSS.Business.BLL
                         sendContent = sendContent.Replace("[#sdkName#]", sdkName);
                         sendContent = sendContent.Replace("[#versionNumber#]", sdkVersionNumber);
                         sendContent = sendContent.Replace("[#reason#]", reason);
+                    }
+                    else
+                    {
+                        return;
                     }
                     EmailPush emailPush = new EmailPush();
                     emailPush.EmailSubject = emailTemplate1.EmailSubject;
