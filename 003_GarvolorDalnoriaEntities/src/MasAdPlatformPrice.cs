@@ -30,7 +30,7 @@ namespace Garvolor.Dalnoria.Entities
             if (Dirtys[_.AdPlatformPrice])
             {
 
-                AdPlatformPrice = Math.Round(AdPlatformPrice, 6);
+                AdPlatformPrice = Math.Round(AdPlatformPrice, 5);
             }
             // 在新插入数据或者修改了指定字段时进行修正
 
