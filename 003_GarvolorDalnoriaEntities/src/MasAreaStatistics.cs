@@ -332,8 +332,8 @@ namespace Garvolor.Dalnoria.Entities
         {
             base.Valid(isNew);
 
-            if (Dirtys[_.AdPlatformPrice]) AdPlatformPrice = Math.Round(AdPlatformPrice, 6);
-            if (Dirtys[_.Income]) Income = Math.Round(Income, 6);
+            if (Dirtys[_.AdPlatformPrice]) AdPlatformPrice = Math.Round(AdPlatformPrice, 5);
+            if (Dirtys[_.Income]) Income = Math.Round(Income, 5);
         }
         #endregion
         #region 扩展属性
@@ -541,7 +541,7 @@ namespace Garvolor.Dalnoria.Entities
                 strTot = strISn + ";" + strIAn + ";" + strIc;
             }
 
-            if (string.IsNullOrEmpty(strTot))
+            if (string.IsNullOrEmpty(strTot.Trim(';')))
             {
                 strTot = "0.00,0,0;0.00,0,0;0.00,0,0";
             }

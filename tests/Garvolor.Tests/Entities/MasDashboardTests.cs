@@ -44,7 +44,7 @@ namespace Garvolor.Tests.Entities
         {
             Assert.Equal(new[] { "1.0:3.75;1.0:13.25,2.0:0.50;", "1.0:30;1.0:120,2.0:50;", "1.0:2;1.0:6,2.0:1;", "3.75,30,2;13.75,170,7;" },
                 MasAreaStatistics.GetPieZoneSdkSortedDatas(9301));
-            Assert.Equal(new[] { ";;", ";;", ";;", ";;" }, MasAreaStatistics.GetPieZoneSdkSortedDatas(9398));
+            Assert.Equal(new[] { ";;", ";;", ";;", "0.00,0,0;0.00,0,0;0.00,0,0" }, MasAreaStatistics.GetPieZoneSdkSortedDatas(9398));
         }
 
         [Fact]
