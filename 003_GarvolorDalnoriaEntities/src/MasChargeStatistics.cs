@@ -455,8 +455,8 @@ namespace Garvolor.Dalnoria.Entities
         public override void Valid(Boolean isNew)
         {
             base.Valid(isNew);
-            if (Dirtys[_.AdPlatformPrice]) AdPlatformPrice = Math.Round(AdPlatformPrice, 6);
-            if (Dirtys[_.TotalAmount]) TotalAmount = Math.Round(TotalAmount, 6);
+            if (Dirtys[_.AdPlatformPrice]) AdPlatformPrice = Math.Round(AdPlatformPrice, 5);
+            if (Dirtys[_.TotalAmount]) TotalAmount = Math.Round(TotalAmount, 5);
         }
         #endregion
     }
