@@ -140,8 +140,8 @@ namespace Garvolor.Dalnoria.Entities
         public override void Valid(Boolean isNew)
         {
             base.Valid(isNew);
-            if( Dirtys[_.AdPlatformPrice] ) this.AdPlatformPrice = System.Math.Round( this.AdPlatformPrice, 6 );
-            if( Dirtys[_.Income] ) this.Income = System.Math.Round( this.Income, 6 );
+            if( Dirtys[_.AdPlatformPrice] ) this.AdPlatformPrice = System.Math.Round( this.AdPlatformPrice, 5 );
+            if( Dirtys[_.Income] ) this.Income = System.Math.Round( this.Income, 5 );
         }
 
         #endregion
