@@ -26,7 +26,7 @@ namespace Garvolor.Dalnoria.Entities
         {
             // 这里验证参数范围，建议抛出参数异常，指定参数名，前端用户界面可以捕获参数异常并聚焦到对应的参数输入框
             base.Valid(isNew);
-            if(Dirtys["Income"])Income = Math.Round(Income, 6);
+            if(Dirtys["Income"])Income = Math.Round(Income, 5);
         }
         #endregion
 
