@@ -212,7 +212,7 @@ namespace Garvolor.Dalnoria.Entities
                     orderClause = _.ModifiedOn + " DESC";
                 }
                 totalPageCount = GetPageCount(SearchCount(txtSearchWhere, null, 0, 0), pageSize);
-                objLog = FindAll(SearchWhere(txtSearchWhere), null, null, (pageIndex - 1) * pageSize, pageSize);
+                objLog = FindAll(SearchWhere(txtSearchWhere), orderClause, null, (pageIndex - 1) * pageSize, pageSize);
                 if (objLog == null)
                 {
                     objLog = new EntityList<Module>();
