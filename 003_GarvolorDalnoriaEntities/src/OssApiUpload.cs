@@ -47,7 +47,7 @@ namespace Garvolor.Dalnoria.Entities
             base.Valid(isNew);
 
             // 在新插入数据或者修改了指定字段时进行修正
-            if(!Dirtys[_.UploadTime]) UploadTime = DateTime.Now;
+            if(isNew && !Dirtys[_.UploadTime]) UploadTime = DateTime.Now;
         }
 
         #endregion
