@@ -225,7 +225,9 @@ namespace Garvolor.Dalnoria.Entities
             try
             {
                 String sql = "select * from dbo.vwCooperationPartners where IsEffective=1 and DeletionStateCode=0 ";
-                sql += String.Format(" and AppCode='{0}' order by {1} ", EscapeValue(AppCode), SafeOrder(Order));
+                String order = SafeOrder(Order);
+                sql += String.Format(" and AppCode='{0}' ", EscapeValue(AppCode));
+                if (order != null && order.Trim().Length > 0) sql += String.Format(" order by {0} ", order);
                 list = Entity<VwCooperationPartners>.FindAll(sql);
             }
             catch (Exception)
