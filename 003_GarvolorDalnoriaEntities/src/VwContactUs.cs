@@ -347,7 +347,7 @@ namespace Garvolor.Dalnoria.Entities
                 string _where = string.Format(" IsEffective=1 and DeletionStateCode=0 ");
                 _where += string.Format(" and AppCode='{0}' ", (AppCode ?? "").Replace("'", "''"));
                 entityList = VwContactUs.FindAll(_where, CheckOrder(Order), "",
-                   PageIndex, PageSize).ToList();
+                   PageIndex * PageSize, PageSize).ToList();
             }
             catch (Exception)
             {

@@ -209,7 +209,7 @@ namespace Garvolor.Dalnoria.Entities
             {
                 String where = " IsEffective=1 and DeletionStateCode=0 ";
                 where += String.Format(" and AppCode='{0}' ", EscapeValue(AppCode));
-                list = Entity<VwCooperationPartners>.FindAll(where, SafeOrder(Order), "", PageIndex, PageSize).ToList();
+                list = Entity<VwCooperationPartners>.FindAll(where, SafeOrder(Order), "", PageIndex * PageSize, PageSize).ToList();
             }
             catch (Exception)
             {

@@ -433,7 +433,7 @@ namespace Garvolor.Dalnoria.Entities{
             {
                 string strWhere = " IsEffective=1 and DeletionStateCode=0 ";
                 strWhere += string.Format(" and AppCode='{0}' and NoticeType={1}", SafeSqlValue(AppCode), NoticeType);
-                list = VwNotice.FindAll(strWhere, CheckOrder(Order), "", PageIndex, PageSize).ToList<Garvolor.Dalnoria.Entities.VwNotice>();
+                list = VwNotice.FindAll(strWhere, CheckOrder(Order), "", PageIndex * PageSize, PageSize).ToList<Garvolor.Dalnoria.Entities.VwNotice>();
             }
             catch (Exception)
             {
@@ -473,7 +473,7 @@ namespace Garvolor.Dalnoria.Entities{
         {
             List<Garvolor.Dalnoria.Entities.VwNotice> list = new List<Garvolor.Dalnoria.Entities.VwNotice>();
             string strSQL = String.Format("select top {0} * from VwNotice where IsEffective=1 and DeletionStateCode=0 ", Top);
-            strSQL += string.Format(" and AppCode='{0}' and NoticeType={1} order by {2}", SafeSqlValue(AppCode), NoticeType, CheckOrder(Order));
+            strSQL += string.Format(" and AppCode='{0}' and NoticeType={1}{2}", SafeSqlValue(AppCode), NoticeType, String.IsNullOrEmpty(Order) ? "" : " order by " + CheckOrder(Order));
             list = VwNotice.FindAll(strSQL);
             return list;
         }
