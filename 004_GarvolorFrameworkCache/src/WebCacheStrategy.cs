@@ -84,7 +84,11 @@ namespace Garvolor.Framework.Cache
             if (String.IsNullOrEmpty(objId))
                 return default(T);
 
-            return (T)webCache.Get(objId);
+            object obj = webCache.Get(objId);
+            if (obj == null)
+                return default(T);
+
+            return (T)obj;
         }
         #endregion
     }
