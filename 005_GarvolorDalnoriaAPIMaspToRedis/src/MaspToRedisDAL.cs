@@ -789,14 +789,15 @@ namespace Garvolor.Dalnoria.API.MaspToRedis
                 {
                     bTomorrow = true;
                 }
+                string sEndTime = !string.IsNullOrEmpty(objOrder.PutInEndTime) && new DateTime().ToShortDateString() != objOrder.PutInEndTime ? objOrder.PutInEndTime : "9999-01-01";
                 TimeSpan ts;
                 if (bTomorrow)
                 {                    
-                    ts = (Convert.ToDateTime(objOrder.PutInEndTime).Date - (DateTime.Now.AddDays(-1).Date));
+                    ts = (Convert.ToDateTime(sEndTime).Date - (DateTime.Now.AddDays(-1).Date));
                 }
                 else
                 {
-                    ts = (Convert.ToDateTime(objOrder.PutInEndTime).Date - (Convert.ToDateTime(objOrder.PutInStartTime).AddDays(-1).Date));
+                    ts = (Convert.ToDateTime(sEndTime).Date - (Convert.ToDateTime(objOrder.PutInStartTime).AddDays(-1).Date));
                 }
                 if (objOrder.ShowFre > 0)
                 {
@@ -828,10 +829,9 @@ namespace Garvolor.Dalnoria.API.MaspToRedis
                             break;
                     }                   
                 }
-                DateTime dtMax = new DateTime();
                 parameters[0].Value = objOrder.OrderID;
                 parameters[1].Value = objOrder.PutInStartTime;
-                parameters[2].Value = !string.IsNullOrEmpty(objOrder.PutInEndTime) && dtMax.ToShortDateString() != objOrder.PutInEndTime ? objOrder.PutInEndTime : "9999-01-01";
+                parameters[2].Value = sEndTime;
                 parameters[3].Value = objOrder.OrderPrice;
                 parameters[4].Value = objOrder.PayModelType;
                 parameters[5].Value = objOrder.PutInModeType;
