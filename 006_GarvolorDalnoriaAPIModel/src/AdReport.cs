@@ -109,10 +109,18 @@ namespace Garvolor.Dalnoria.API.Model
 
             DateTime START_DATE;
             // Both dates are read with DateTime.TryParse under the current culture; a string it
-            // cannot read leaves DateTime.MinValue in the variable.
-            DateTime.TryParse(StartDate, out START_DATE);
+            // cannot read is refused.
+            if (!DateTime.TryParse(StartDate, out START_DATE))
+            {
+                error = "参数（startdate）格式不正确";
+                return false;
+            }
             DateTime END_DATE;
-            DateTime.TryParse(EndDate, out END_DATE);
+            if (!DateTime.TryParse(EndDate, out END_DATE))
+            {
+                error = "参数（enddate）格式不正确";
+                return false;
+            }
             if (START_DATE > END_DATE)
             {
                 // 开始日期大于结束日期
