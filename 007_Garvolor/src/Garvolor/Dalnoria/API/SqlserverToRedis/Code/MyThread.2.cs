@@ -38,6 +38,8 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code
                             System.Threading.Thread.Sleep(100);
                         }
                     }
+                    if ((Thread.ThreadState & ThreadState.Unstarted) != 0)
+                        Thread.Start();
                 }
                 else
                 {
@@ -67,8 +69,9 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code
                 {
                     ThreadBody.Execute(this);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError(ex.ToString());
                 }
                 finally
                 {
