@@ -60,9 +60,10 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(objThread.Master.sRequestUrl);
             req.Method = "POST";
             req.ContentType = "application/octet-stream";
-            Stream outstream = req.GetRequestStream();
-            Serializer.Serialize<BidRequest>(outstream, objThread.Master.objBidRequest);
-            outstream.Close();
+            using (Stream outstream = req.GetRequestStream())
+            {
+                Serializer.Serialize<BidRequest>(outstream, objThread.Master.objBidRequest);
+            }
 
             BidResponse objResponse = new BidResponse();
             string sBid = string.Empty;
