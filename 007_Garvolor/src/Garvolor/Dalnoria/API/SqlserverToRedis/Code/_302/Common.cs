@@ -58,8 +58,8 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code._302
         /// <returns>Unix时间戳格式</returns>
         public static long DateTimeToUnix(DateTime time)
         {
-            DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-            return (long)(time - startTime).TotalSeconds;
+            DateTime startTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            return (long)(time.ToUniversalTime() - startTime).TotalSeconds;
         }
 
         /// <summary>
