@@ -369,8 +369,10 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis
 
         private void btnConfig_Click(object sender, EventArgs e)
         {
-            ConfigFrm frm = new ConfigFrm();
-            frm.ShowDialog();
+            using (ConfigFrm frm = new ConfigFrm())
+            {
+                frm.ShowDialog();
+            }
         }
         #endregion
         #region 控件与方法代表
