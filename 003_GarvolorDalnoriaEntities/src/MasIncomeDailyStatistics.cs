@@ -27,8 +27,8 @@ namespace Garvolor.Dalnoria.Entities
         public override void Valid(Boolean isNew)
         {
             base.Valid(isNew);
-            if (Dirtys[_.AdPlatformPrice]) AdPlatformPrice = Math.Round(AdPlatformPrice, 6);
-            if (Dirtys[_.Income]) Income = Math.Round(Income, 6);
+            if (Dirtys[_.AdPlatformPrice]) AdPlatformPrice = Math.Round(AdPlatformPrice, 5);
+            if (Dirtys[_.Income]) Income = Math.Round(Income, 5);
         }
 
         #region 属性

@@ -31,8 +31,8 @@ namespace Garvolor.Dalnoria.Entities
         {
             // 这里验证参数范围，建议抛出参数异常，指定参数名，前端用户界面可以捕获参数异常并聚焦到对应的参数输入框
             base.Valid(isNew);
-            if (Dirtys[_.AdPlatformPrice]) AdPlatformPrice = Math.Round(AdPlatformPrice,6);
-            if (Dirtys[_.Income]) Income = Math.Round(Income,6);
+            if (Dirtys[_.AdPlatformPrice]) AdPlatformPrice = Math.Round(AdPlatformPrice,5);
+            if (Dirtys[_.Income]) Income = Math.Round(Income,5);
         }
         [NonSerialized]
         ADPlatformProvider _ADPlatformProvider;
