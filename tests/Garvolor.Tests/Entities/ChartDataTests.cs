@@ -61,6 +61,17 @@ namespace Garvolor.Tests.Entities
         }
 
         [Fact]
+        public void WithoutAnOrderTheDeletedOrdersDoNotCount()
+        {
+            StatsDb.Exec("INSERT INTO ADOrder (ID, AdvertisersID, OrderStatus, IsEffective, DeletionStateCode) VALUES (91101, 9110, 2, 1, 0), (91102, 9110, 3, 0, 1)");
+            StatsDb.Exec("INSERT INTO ADOrderCreative (ID, ADOrderID, AdvertisersID, CreativeName) VALUES (91103, 91101, 9110, 'a'), (91104, 91102, 9110, 'b')");
+            Report(9110, 91101, 91103, D1, 4, 1, 1, 1);
+            Report(9110, 91102, 91104, D2, 6, 1, 1, 1);
+            int counts = 0;
+            Assert.Equal("['03-01']", AdvertisesDetailDataReport.GetX(9110, 0, 0, D1, D2, ref counts).ToString());
+        }
+
+        [Fact]
         public void WithoutACreativeOnlyTheAuditedCreativesCount()
         {
             int audited = ADCreative.GetTotal(1, 1), all = ADCreative.GetTotal(0, 0);
@@ -143,6 +154,8 @@ namespace Garvolor.Tests.Entities
         public void TerminalPagesTopTenAndCounts()
         {
             StatsDb.Exec("INSERT INTO AudiencTerminalAnalysis (AdvertisersID, ADOrderID, ADCreativeID, ADBroadcastDate, TerminalKey, TerminalName, DistributNum) VALUES (9108, 98, 91081, @p0, 't1', '小米', 5), (9108, 98, 91081, @p0, 't2', '华为', 9), (9108, 98, 91081, @p0, 't3', '苹果', 7)", D1);
+            StatsDb.Exec("INSERT INTO AudiencTerminalAnalysis (AdvertisersID, ADOrderID, ADCreativeID, ADBroadcastDate, TerminalKey, TerminalName, DistributNum) VALUES (9108, 98, 91081, @p0, 't4', '三星', 50)", D1.AddDays(-10));
+            Assert.Equal("[42.9,33.3,23.8]", AudiencTerminalAnalysis.GetResult(9108, 91081, D1, D2).ToString());   // shares of the period's total
             Assert.Equal("苹果", AudiencTerminalAnalysis.GetPager(9108, 91081, D1, D2, 2, 1).Single().TerminalName);
             Assert.Equal("小米", AudiencTerminalAnalysis.GetPager(9108, 98, 91081, D1, D2, 2, 2).Single().TerminalName);
             Assert.Empty(AudiencTerminalAnalysis.GetPager(9108, 0, 0, D1, D2, 1, 10));

@@ -154,6 +154,10 @@ namespace Garvolor.Tests.MaspToRedis
             Assert.Equal(1, dal.DelAdByOrderID(old, orders[1].OrderIndex));
             Assert.Empty(dal.GetAdList(old, orders[1].OrderIndex));
             Assert.Equal(1, Count("select count(0) from AdSchedule_bak where AdId=@p0", 920031));
+            var open = Order("92006", far, 0);
+            open.PutInEndTime = "";   // no end: runs until 9999-01-01
+            Assert.True(dal.AddOrderInfo(open, new List<DAd>(), new List<DAdToBudgets>(), EComm.ADD));
+            Assert.Equal(1, Count("select count(0) from AdOrder where OrderID=@p0 and PutInEndTime=@p1", "92006", new DateTime(9999, 1, 1)));
         }
 
         [Fact]

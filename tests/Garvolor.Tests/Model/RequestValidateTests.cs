@@ -119,6 +119,7 @@ namespace Garvolor.Tests.Model
         [InlineData("TimeStamp", "", "缺少参数（timestamp）")]
         [InlineData("TimeStamp", "170000000", "参数（timestamp）格式不正确")]
         [InlineData("TimeStamp", "abcdefghij", "参数（timestamp）格式不正确")]
+        [InlineData("StartDate", "yesterday", "参数（startdate）格式不正确")]
         [InlineData("EndDate", "2023-12-31", "开始日期大于结束日期")]
         [InlineData("EndDate", "2024-04-01", "只能查三个月的报表数据")]
         [InlineData("Sign", "", "缺少参数（sign）")]
