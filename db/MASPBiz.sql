@@ -1569,7 +1569,7 @@ CREATE TABLE [UserRole] (
   [UserID] bigint,
   [SystemRoleID] bigint
 );
--- issue 9 (lookups, searches, site content): the views of the IsView entities (vwNotice, vwContactUs,
+-- Lookups, searches, site content: the views of the IsView entities (vwNotice, vwContactUs,
 -- vwCooperationPartners, vwUserEmailInfo), columns as their BindColumns say, joined from the tables the names
 -- imply; the partner tables behind vwCooperationPartners (SystemApplication's CooperationPartnersInApplications).
 CREATE TABLE IF NOT EXISTS [CooperationPartners] (
@@ -1627,7 +1627,7 @@ CREATE VIEW [vwUserEmailInfo] AS
   UNION ALL
   SELECT p.[ID], p.[LoginEmail], p.[CompanyName], 2
   FROM [ADPlatformProvider] p WHERE p.[IsEffective] = 1 AND p.[DeletionStateCode] = 0;
--- issue 8: rows the OSS business rules read: the four data-dictionary pick-lists AssStruct loads,
+-- Rows the OSS business rules read: the four data-dictionary pick-lists AssStruct loads,
 -- the email templates EmailPlushComon fills in, and the default delivery price.
 INSERT INTO [DataDictionaryCategory] ([DictionaryTypeCode], [DictionaryTypeName], [ParentID], [IsEffective], [DeletionStateCode], [CreatedOn], [CreatedBy], [CreatedByName]) VALUES
   ('PutInPlatformType', '投放平台', 0, 1, 0, '2015-01-01 00:00:00.000', 1, 'admin'),
@@ -1661,7 +1661,7 @@ INSERT INTO [EmailTemplate] ([TemplateCode], [TemplateName], [EmailSubject], [Em
 INSERT INTO [AdvertisersDeliveryPrice] ([PriceConfigurationItems], [ShowAmountPutInPrice], [TrafficPutInPrice], [IsDefault], [SortCode], [IsEffective], [DeletionStateCode], [CreatedOn], [CreatedBy], [CreatedByName]) VALUES
   ('默认投放价格', 5.5, 0.8, 1, 1, 1, 0, '2015-01-01 00:00:00.000', 1, 'admin'),
   ('促销投放价格', 4, 0.6, 0, 2, 1, 0, '2015-01-01 00:00:00.000', 1, 'admin');
--- issue 9 (charts, exports, MAS): columns the chart SQL reads that the entities do not bind
+-- Charts, exports, MAS: columns the chart SQL reads that the entities do not bind
 -- (AdvertisersDetailInfo.GetData, AudienceAreaAnalysis.GetData/GetList),
 -- and the MAS dashboard procedures (T-SQL, one GO batch each; run by the stand-in's tsql.py).
 ALTER TABLE [AdvertisersDetailInfo] ADD COLUMN [CreativeTotal] int DEFAULT 0;
@@ -1744,7 +1744,7 @@ BEGIN
     ORDER BY m.d
 END
 GO
--- issue 5: the data-dictionary rows that RedisToAss.PostbackSdkCharge looks up
+-- The data-dictionary rows that RedisToAss.PostbackSdkCharge looks up
 INSERT INTO [DataDictionaryCategory] ([DictionaryTypeCode], [DictionaryTypeName], [IsEffective], [DeletionStateCode]) VALUES ('ClientType', '系统', 1, 0);
 INSERT INTO [DataDictionaryCategory] ([DictionaryTypeCode], [DictionaryTypeName], [IsEffective], [DeletionStateCode]) VALUES ('DeviceType', '设备类型', 1, 0);
 INSERT INTO [DataDictionaryCategory] ([DictionaryTypeCode], [DictionaryTypeName], [IsEffective], [DeletionStateCode]) VALUES ('AdSpaceType', '广告位类型', 1, 0);
@@ -1754,7 +1754,7 @@ INSERT INTO [DataDictionaryItem] ([DictionaryItemName], [DictionaryItemValue], [
     UNION ALL SELECT 'DeviceType', '手机', '1' UNION ALL SELECT 'DeviceType', '平板', '2'
     UNION ALL SELECT 'AdSpaceType', 'Banner', '1' UNION ALL SELECT 'AdSpaceType', '插屏', '2' UNION ALL SELECT 'AdSpaceType', '全屏', '3') v
   ON c.[DictionaryTypeCode] = v.code;
--- issue 4: the country table behind BaseProvince.BaseCountry / BaseCity.BaseCountry (entity BaseCountry)
+-- The country table behind BaseProvince.BaseCountry / BaseCity.BaseCountry (entity BaseCountry)
 CREATE TABLE IF NOT EXISTS [BaseCountry] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [Code] nvarchar(20),

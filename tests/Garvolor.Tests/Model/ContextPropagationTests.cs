@@ -36,7 +36,7 @@ namespace Garvolor.Tests.Model
         }
     }
 
-    /// <summary>WCF context propagation (issue 8): ApplicationContext.Current travels from client into the service call, and back when bidirectional.</summary>
+    /// <summary>WCF context propagation: ApplicationContext.Current travels from client into the service call, and back when bidirectional.</summary>
     public class ContextPropagationTests : IDisposable
     {
         /// <summary>Mono's WCF leaves the in-process service call's transaction (at times its completed scope) as the test
