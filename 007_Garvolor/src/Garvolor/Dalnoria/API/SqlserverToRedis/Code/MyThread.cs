@@ -12,7 +12,7 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code
         EExecute m_dThreadEnd;
         EExecute m_dThreadExecute;
         int m_nIsOver = 0;
-        Thread m_objThrerad;
+        Thread m_objThread;
 
         public bool IsOver
         {
@@ -35,7 +35,7 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code
             m_objMaster = objMaster;
             m_dThreadExecute = dExecute;
             m_dThreadEnd = dEnd;
-            m_objThrerad = new Thread(new ThreadStart(ThreadDoing));
+            m_objThread = new Thread(new ThreadStart(ThreadDoing));
         }
 
         public MyThread(EExecute dStarting, EExecute dExecute, EExecute dEnd, T objMaster)
@@ -44,7 +44,7 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code
             m_dThreadStart = dStarting;
             m_dThreadExecute = dExecute;
             m_dThreadEnd = dEnd;
-            m_objThrerad = new Thread(new ThreadStart(ThreadDoing));
+            m_objThread = new Thread(new ThreadStart(ThreadDoing));
         }
 
         public static MyThread<T> Create<A>(T objMaster)
@@ -69,7 +69,7 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code
 
         public void Start()
         {
-            m_objThrerad.Start();
+            m_objThread.Start();
         }
 
         void ThreadDoing()
