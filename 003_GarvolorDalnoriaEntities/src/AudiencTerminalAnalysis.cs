@@ -377,7 +377,6 @@ namespace Garvolor.Dalnoria.Entities
         {
             List<AudiencTerminalAnalysis> list = new List<AudiencTerminalAnalysis>();
             string strSQLX = "select TerminalName,DistributNum,";
-            strSQLX = strSQLX ?? "";
             strSQLX += "  ";
             if (advertisersID != 0)
             {

@@ -202,7 +202,7 @@ namespace Garvolor.Dalnoria.Entities
             }
             else
             {
-                strWhere = strWhere + "SUM(DistributNum) over()as ID from AudienceNetworkAnalysisISP where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=" + 2 + ") ";
+                strWhere = strWhere + "SUM(DistributNum) over()as ID from AudienceNetworkAnalysisISP where 1=1 and AdvertisersID in(select ID from Advertisers where IsEffective=1 and DeletionStateCode=0 and Status=2) ";
             }
             if (aDCreativeID != 0)
             {
