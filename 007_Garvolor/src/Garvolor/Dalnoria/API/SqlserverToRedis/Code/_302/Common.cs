@@ -58,8 +58,7 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis.Code._302
         /// <returns>Unix时间戳格式</returns>
         public static long DateTimeToUnix(DateTime time)
         {
-            DateTime startTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            return (long)(time.ToUniversalTime() - startTime).TotalSeconds;
+            return Garvolor.Framework.Common.DateHelper.DateTimeToUnix(time);
         }
 
         /// <summary>
