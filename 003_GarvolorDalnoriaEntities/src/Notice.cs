@@ -175,7 +175,7 @@ namespace Garvolor.Dalnoria.Entities
                 //构造Sql语句
                 string mStrSql = string.Format("select top {0} * from Notice where NoticeType='{1}' and ID in", Counts, NoticeType);
                 mStrSql += "(select NoticeID from NoticeInApplication where SystemApplicationID=";
-                mStrSql += string.Format("(select ID from SystemApplication where AppCode='{0}')){1}", (AppCode ?? string.Empty).Replace("'", "''"), String.IsNullOrEmpty(orderClause) || orderClause.Trim().Length == 0 ? "" : " order by " + CheckOrderClause(orderClause));
+                mStrSql += string.Format("(select ID from SystemApplication where AppCode='{0}')){1}", (AppCode ?? string.Empty).Replace("'", "''"), String.IsNullOrWhiteSpace(orderClause) ? "" : " order by " + CheckOrderClause(orderClause));
                 NoticeList = FindAll(mStrSql).ToList();
             }
             catch (Exception e)
@@ -200,7 +200,7 @@ namespace Garvolor.Dalnoria.Entities
                 //构造Sql语句
                 string mStrSql = string.Format("select * from Notice where NoticeType='{0}' and ID in", NoticeType);
                 mStrSql += "(select NoticeID from NoticeInApplication where SystemApplicationID=";
-                mStrSql += string.Format("(select ID from SystemApplication where AppCode='{0}')){1}", (AppCode ?? string.Empty).Replace("'", "''"), String.IsNullOrEmpty(orderClause) || orderClause.Trim().Length == 0 ? "" : " order by " + CheckOrderClause(orderClause));
+                mStrSql += string.Format("(select ID from SystemApplication where AppCode='{0}')){1}", (AppCode ?? string.Empty).Replace("'", "''"), String.IsNullOrWhiteSpace(orderClause) ? "" : " order by " + CheckOrderClause(orderClause));
                 NoticeList = FindAll(mStrSql).ToList();
             }
             catch (Exception e)

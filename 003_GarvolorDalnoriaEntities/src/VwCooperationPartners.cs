@@ -227,7 +227,7 @@ namespace Garvolor.Dalnoria.Entities
                 String sql = "select * from dbo.vwCooperationPartners where IsEffective=1 and DeletionStateCode=0 ";
                 String order = SafeOrder(Order);
                 sql += String.Format(" and AppCode='{0}' ", EscapeValue(AppCode));
-                if (order != null && order.Trim().Length > 0) sql += String.Format(" order by {0} ", order);
+                if (!String.IsNullOrWhiteSpace(order)) sql += String.Format(" order by {0} ", order);
                 list = Entity<VwCooperationPartners>.FindAll(sql);
             }
             catch (Exception)
