@@ -198,7 +198,7 @@ namespace Garvolor.Dalnoria.ASS.API.RedisToAss
                 {
                     //下线广告订单创意后，扫描该订单下的广告创意投放情况
                     //当订单已下线并且该创意投放结算已经全部完成时，开始订单结算
-                    ScanningOrderCreative(adc.ADOrderID);
+                    returnValue = ScanningOrderCreative(adc.ADOrderID, out errormsg);
                 }
             }
             else
@@ -211,9 +211,9 @@ namespace Garvolor.Dalnoria.ASS.API.RedisToAss
 
         //下线广告订单创意后，扫描该订单下的广告创意投放情况
         //当订单已下线并且该创意投放结算已经全部完成时，开始订单结算
-        private void ScanningOrderCreative(long OrderId)
+        private bool ScanningOrderCreative(long OrderId, out string errormsg)
         {
-            _errormsg = string.Empty;
+            errormsg = string.Empty;
             List<ADOrderPaymentDetails> orderPaymentDetails = ADOrderPaymentDetails.FindAll(ADOrderPaymentDetails._.ADOrderID, OrderId);
             int count = 0;
             if (null != orderPaymentDetails && orderPaymentDetails.Count > 0)
@@ -222,9 +222,10 @@ namespace Garvolor.Dalnoria.ASS.API.RedisToAss
                 var orderPaymentData = orderPaymentDetails.Where(Items => Items.IsPutinFinished == true);
                 if (orderPaymentData.Count() == count)
                 {
-                    ADOrderSettlement(OrderId, orderPaymentDetails, out _errormsg);
+                    return ADOrderSettlement(OrderId, orderPaymentDetails, out errormsg);
                 }
             }
+            return true;
 
         }
 

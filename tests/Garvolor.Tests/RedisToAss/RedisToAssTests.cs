@@ -110,9 +110,10 @@ namespace Garvolor.Tests.RedisToAss
         public void StoppingACreativeSettlesIt(int model, long shows, long clicks, double price, double total, double cost, double payment)
         {
             var creative = NewCreative(NewOrder(NewAdvertiser(false), 1000m), model, (decimal)price, (decimal)total);
-            NewCreative(ADOrder.Find(ADOrder._.ID, creative.ADOrderID), 1, 1m, 1m); // a second creative keeps the order open
+            var open = NewCreative(ADOrder.Find(ADOrder._.ID, creative.ADOrderID), 1, 1m, 1m); // a second creative, still running, keeps the order open
             string error;
             var redisToAss = new Garvolor.Dalnoria.ASS.API.RedisToAss.RedisToAss();
+            Assert.True(redisToAss.ASSRequestPostback(open.ID, PostbackType.Request, 1, out error), error);
             Assert.True(redisToAss.ASSPostbackData(creative.ID, 0, shows, clicks, 0, 0, 0, 0, model, out error), error);
             Assert.True(redisToAss.StopAdvertisingByCreativeId(creative.ID, out error), error);
 
@@ -154,7 +155,8 @@ namespace Garvolor.Tests.RedisToAss
             string error;
             var redisToAss = new Garvolor.Dalnoria.ASS.API.RedisToAss.RedisToAss();
             Assert.True(redisToAss.ASSRequestPostback(creative.ID, PostbackType.Click, 10, out error), error);
-            Assert.True(redisToAss.StopAdvertisingByCreativeId(creative.ID, out error), error);
+            Assert.False(redisToAss.StopAdvertisingByCreativeId(creative.ID, out error));
+            Assert.Contains("无法结算", error);
 
             var unchanged = ADOrder.Find(ADOrder._.ID, order.ID);
             Assert.Equal(2, unchanged.OrderStatus);
