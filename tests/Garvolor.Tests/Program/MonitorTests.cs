@@ -87,6 +87,12 @@ namespace Garvolor.Tests.Program
                 frm.Show();
                 Application.DoEvents();
                 Assert.Equal(5, Ui.F<TabControl>(frm, "tabControl1").TabPages.Count);
+                foreach (TabPage page in Ui.F<TabControl>(frm, "tabControl1").TabPages)
+                {
+                    page.PerformLayout();
+                    Control log = page.Controls.Cast<Control>().Single(c => c.Dock == DockStyle.Fill), errors = page.Controls.Cast<Control>().Single(c => c.Dock == DockStyle.Bottom);
+                    Assert.True(log.Bottom <= errors.Top, page.Text + ": the log list ends above the error list");
+                }
                 Assert.True(Button(frm, "btnStart").Enabled);
                 Assert.False(Button(frm, "btnStop").Enabled);
                 Assert.True(Button(frm, "btnConfig").Enabled);

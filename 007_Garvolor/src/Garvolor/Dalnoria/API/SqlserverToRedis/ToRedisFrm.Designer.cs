@@ -126,8 +126,8 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis
             // 
             // tabPageAd
             // 
-            this.tabPageAd.Controls.Add(this.lbAdShowError);
             this.tabPageAd.Controls.Add(this.lbAdShow);
+            this.tabPageAd.Controls.Add(this.lbAdShowError);
             this.tabPageAd.Location = new System.Drawing.Point(4, 22);
             this.tabPageAd.Name = "tabPageAd";
             this.tabPageAd.Padding = new System.Windows.Forms.Padding(3);
@@ -158,8 +158,8 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis
             // 
             // tabPageAdvertiser
             // 
-            this.tabPageAdvertiser.Controls.Add(this.lbAdSDKShowError);
             this.tabPageAdvertiser.Controls.Add(this.lbAdSDKShow);
+            this.tabPageAdvertiser.Controls.Add(this.lbAdSDKShowError);
             this.tabPageAdvertiser.Location = new System.Drawing.Point(4, 22);
             this.tabPageAdvertiser.Name = "tabPageAdvertiser";
             this.tabPageAdvertiser.Padding = new System.Windows.Forms.Padding(3);
@@ -190,8 +190,8 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis
             // 
             // tabPageRedisQueue
             // 
-            this.tabPageRedisQueue.Controls.Add(this.lbRedisQueueShowError);
             this.tabPageRedisQueue.Controls.Add(this.lbRedisQueueShow);
+            this.tabPageRedisQueue.Controls.Add(this.lbRedisQueueShowError);
             this.tabPageRedisQueue.Location = new System.Drawing.Point(4, 22);
             this.tabPageRedisQueue.Name = "tabPageRedisQueue";
             this.tabPageRedisQueue.Size = new System.Drawing.Size(798, 414);
@@ -221,8 +221,8 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis
             // 
             // tabPageTime
             // 
-            this.tabPageTime.Controls.Add(this.lbRedisTimeShowError);
             this.tabPageTime.Controls.Add(this.lbRedisTimeShow);
+            this.tabPageTime.Controls.Add(this.lbRedisTimeShowError);
             this.tabPageTime.Location = new System.Drawing.Point(4, 22);
             this.tabPageTime.Name = "tabPageTime";
             this.tabPageTime.Size = new System.Drawing.Size(863, 414);
@@ -252,8 +252,8 @@ namespace Garvolor.Dalnoria.API.SqlserverToRedis
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.lbAdPlatformProviderShowError);
             this.tabPage1.Controls.Add(this.lbAdPlatformProviderShow);
+            this.tabPage1.Controls.Add(this.lbAdPlatformProviderShowError);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Size = new System.Drawing.Size(863, 414);
