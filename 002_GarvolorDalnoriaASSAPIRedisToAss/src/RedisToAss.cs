@@ -50,8 +50,6 @@ namespace Garvolor.Dalnoria.ASS.API.RedisToAss
 
         private const int OrderStatus = 3;
 
-        private string _errormsg = string.Empty;
-
         private string _connectionString = string.Empty;
 
         //广告主对应的订单支付明细记录
